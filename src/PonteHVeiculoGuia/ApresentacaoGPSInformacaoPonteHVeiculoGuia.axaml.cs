@@ -1,0 +1,18 @@
+using System;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
+
+namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
+
+public partial class ApresentacaoGPSInformacaoPonteHVeiculoGuia
+    : UserControl<ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia>
+{
+    public Action<OpcoesMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
+    
+    public ApresentacaoGPSInformacaoPonteHVeiculoGuia()
+    {
+        InitializeComponent(true);
+    }
+
+}
