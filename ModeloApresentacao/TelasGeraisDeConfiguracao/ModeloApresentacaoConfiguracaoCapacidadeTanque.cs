@@ -1,0 +1,71 @@
+using System.Linq;
+using System.Windows.Input;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
+using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
+using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo;
+using Solribex.Presentation.View;
+
+namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasGeraisDeConfiguracao;
+
+/// <summary>Tank capacity and alarm litres of the controller types it is opened with.</summary>
+public class ModeloApresentacaoConfiguracaoCapacidadeTanque : ModeloApresentacaoBase
+{
+    private readonly Dispositivo dispositivo;
+    private ModeloAplicacaoControladorPulverizacao[] controladores = [];
+    private float? capacidadeDoTanque;
+    private float? litrosNivelAlarme;
+
+    public ModeloApresentacaoConfiguracaoCapacidadeTanque(Dispositivo dispositivo)
+    {
+        this.dispositivo = dispositivo;
+        SalvarCommand = new SynchronizedCommand(Salvar);
+    }
+
+    /// <summary>The values stored in the controller, which the Save rule compares with.</summary>
+    public float CapacidadeDoTanqueAtual { get; private set; }
+
+    public float LitrosNivelAlarmeAtual { get; private set; }
+
+    public float? CapacidadeDoTanque
+    {
+        get => capacidadeDoTanque;
+        set => Set(ref capacidadeDoTanque, value);
+    }
+
+    public float? LitrosNivelAlarme
+    {
+        get => litrosNivelAlarme;
+        set => Set(ref litrosNivelAlarme, value);
+    }
+
+    /// <summary>The view's "saved" popup, handed over by the view when Salvar is clicked.</summary>
+    public ICommand? ShowPopupSalvar { get; set; }
+
+    public SynchronizedCommand SalvarCommand { get; }
+
+    public override void Abrir(object? parametro)
+    {
+        controladores = dispositivo.Controladores((IdentidadeTipoControlador[])parametro!).ToArray();
+        Carregar();
+    }
+
+    private void Carregar()
+    {
+        CapacidadeDoTanqueAtual = controladores.FirstOrDefault()?.Parametros.CapacidadeTanque ?? 0;
+        LitrosNivelAlarmeAtual = controladores.FirstOrDefault()?.Parametros.LitrosNivelAlarme ?? 0;
+        CapacidadeDoTanque = CapacidadeDoTanqueAtual;
+        LitrosNivelAlarme = LitrosNivelAlarmeAtual;
+    }
+
+    private void Salvar()
+    {
+        foreach (var controlador in controladores)
+        {
+            controlador.Parametros.CapacidadeTanque = CapacidadeDoTanque ?? 0;
+            controlador.Parametros.LitrosNivelAlarme = LitrosNivelAlarme ?? 0;
+        }
+        Carregar();
+        ShowPopupSalvar?.Execute(null);
+    }
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Markup.Xaml;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.DependencyInversion;
+using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Infraestrutura.Dependency;
+using Solribex.Maquina.Controladores.Mensagens.Controlador.TarefaDiaria;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
+using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo;
+
+namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer;
+
+public partial class App : Application
+{
+    public override void Initialize() => AvaloniaXamlLoader.Load(this);
+
+    public override void OnFrameworkInitializationCompleted()
+    {
+        if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
+        {
+            var janela = new Window { Title = "Sprayer", Width = 1280, Height = 800 };
+            Iniciar(janela);
+            desktop.MainWindow = janela;
+        }
+        base.OnFrameworkInitializationCompleted();
+    }
+
+    /// <summary>Builds the container and the navigator in the window and opens the home screen.</summary>
+    public static Navegador Iniciar(ContentControl janela)
+    {
+        var construtor = new ApresentacaoSprayerContainerBuilder();
+        var servicos = construtor.Build(Registros());
+        var navegador = new Navegador(servicos, janela, EnumerarTipos(construtor.Registrations));
+        navegador.Abrir(typeof(ModeloApresentacaoTelaInicialSprayer), null);
+        return navegador;
+    }
+
+    /// <summary>What the screens take in their constructors beside their own models: the stand-ins.</summary>
+    private static IEnumerable<ContainerRegistration> Registros()
+    {
+        var tarefaDiaria = new TarefaDiaria(TarefaDiaria.ArquivoPadrao);
+        var dispositivo = new Dispositivo(TarefaDiaria.ArquivoPadrao, tarefaDiaria);
+        yield return ImmutableContainerBuilder.CreateSingleton(tarefaDiaria);
+        yield return ImmutableContainerBuilder.CreateSingleton(dispositivo);
+        yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.Controlador<ModeloAplicacaoControladorPulverizacaoPonteH>());
+        yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.Controlador<ModeloAplicacaoControladorPulverizacaoTransistor>());
+        yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.VeiculoGuia());
+    }
+
+    private static IEnumerable<System.Type> EnumerarTipos(IEnumerable<ContainerRegistration> registros)
+    {
+        foreach (var registro in registros) yield return registro.Tipo;
+    }
+}
