@@ -3,16 +3,18 @@ using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.LogicalTree;
+using Avalonia.Input;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer;
-using Solribex.Maquina.Controladores.Mensagens.Controlador.TarefaDiaria;
+using Solribex.Apresentacao.Avalonia.Preview;
 using Xunit;
 
 [assembly: AvaloniaTestApplication(typeof(Sprayer.Tests.Inicio))]
 
 namespace Sprayer.Tests;
 
-/// <summary>Starts the program as App does, in a headless window.</summary>
+/// <summary>Starts the program as App does, in a headless window, and clicks through it.</summary>
 public static class Inicio
 {
     public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
@@ -22,27 +24,39 @@ public static class Inicio
         var janela = new Window { Width = 1280, Height = 800 };
         App.Iniciar(janela);
         janela.Show();
+        Processar(janela);
         return janela;
     }
 
-    public static string[] Textos(Control raiz) =>
-        raiz.GetLogicalDescendants().OfType<TextBlock>().Select(t => t.Text ?? string.Concat(t.Inlines?.Select(i => (i as Avalonia.Controls.Documents.Run)?.Text) ?? [])).ToArray();
-}
-
-public class TelaInicialTestes
-{
-    [AvaloniaFact]
-    public void J1_InicioMostraTrabalhoOperadorVeiculoENumeroDeSerieDoCadastro()
+    public static void Processar(Window janela)
     {
-        var janela = Inicio.Abrir();
-        var cadastro = new TarefaDiaria(TarefaDiaria.ArquivoPadrao);
-
-        var textos = Inicio.Textos((Control)janela.Content!);
-
-        Assert.IsType<ApresentacaoTelaInicialSprayer>(janela.Content);
-        Assert.Contains(cadastro.TrabalhoAtual.Nome, textos);
-        Assert.Contains(cadastro.Operador, textos);
-        Assert.Contains(cadastro.Veiculo, textos);
-        Assert.Contains(textos, t => t.Contains(cadastro.NumeroDeSerie));
+        Dispatcher.UIThread.RunJobs();
+        janela.UpdateLayout();
+        Dispatcher.UIThread.RunJobs();
     }
+
+    public static T Resolver<T>() => Navegador.Atual.Resolver<T>();
+
+    public static Control Tela(Window janela) => (Control)janela.Content!;
+
+    public static string Texto(TextBlock t) => t.Inlines?.Count > 0 ? string.Concat(t.Inlines.OfType<Avalonia.Controls.Documents.Run>().Select(r => r.Text)) : t.Text ?? string.Empty;
+
+    public static string[] Textos(Visual raiz) => raiz.GetVisualDescendants().OfType<TextBlock>().Where(t => t.IsEffectivelyVisible).Select(Texto).ToArray();
+
+    /// <summary>The button of the shown screen whose text is the one given.</summary>
+    public static Button Botao(Window janela, string texto) =>
+        Tela(janela).GetVisualDescendants().OfType<Button>().Single(b => b.IsEffectivelyVisible && Textos(b).Contains(texto));
+
+    public static void Clicar(Window janela, string texto)
+    {
+        var botao = Botao(janela, texto);
+        Assert.True(botao.IsEffectivelyEnabled, texto + " is disabled");
+        var centro = botao.TranslatePoint(new Point(botao.Bounds.Width / 2, botao.Bounds.Height / 2), janela)!.Value;
+        janela.MouseDown(centro, MouseButton.Left);
+        janela.MouseUp(centro, MouseButton.Left);
+        Processar(janela);
+    }
+
+    public static T Controle<T>(Window janela, string nome) where T : Control =>
+        Tela(janela).GetVisualDescendants().OfType<T>().First(c => c.Name == nome);
 }

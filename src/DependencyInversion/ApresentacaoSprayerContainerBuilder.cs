@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-// using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
 // using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia3D;
 // using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoNenhum;
-// using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao;
-// using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasMenus;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasMenus;
 // using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoGuia;
 // using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoGuia3D;
 // using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoNenhum;
@@ -22,16 +22,16 @@ public class ApresentacaoSprayerContainerBuilder : ImmutableContainerBuilder
         // yield return CreateTransient<ApresentacaoOpcoesSeletorSprayer>();
         yield return CreateTransient<ApresentacaoTelaInicialSprayer>();
         
-        // yield return CreateTransient<ApresentacaoTelaSelecaoMenuConfiguracao>();
-        // yield return CreateTransient<ApresentacaoTelaSelecaoMenuInstalacao>();
-        // yield return CreateTransient<ApresentacaoTelaSelecaoMenuOperacao>();
-        // yield return CreateTransient<ApresentacaoTelaSelecaoMenuGps>();
-        // yield return CreateTransient<ApresentacaoTelaSelecaoMenuRelatorio>();
+        yield return CreateTransient<ApresentacaoTelaSelecaoMenuConfiguracao>();
+        yield return CreateTransient<ApresentacaoTelaSelecaoMenuInstalacao>();
+        yield return CreateTransient<ApresentacaoTelaSelecaoMenuOperacao>();
+        yield return CreateTransient<ApresentacaoTelaSelecaoMenuGps>();
+        yield return CreateTransient<ApresentacaoTelaSelecaoMenuRelatorio>();
         
         // yield return CreateTransient<ApresentacaoConfiguracaoTanque>();
-        // yield return CreateTransient<ApresentacaoConfiguracaoCapacidadeTanque>();
-        // yield return CreateTransient<ApresentacaoDoseTaxaFixa>();
-        // yield return CreateTransient<ApresentacaoConfiguracaoBicos>();
+        yield return CreateTransient<ApresentacaoConfiguracaoCapacidadeTanque>();
+        yield return CreateTransient<ApresentacaoDoseTaxaFixa>();
+        yield return CreateTransient<ApresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia>();
         // yield return CreateTransient<ApresentacaoListaDeAlarmes>();
         // yield return CreateTransient<ApresentacaoRelatorio>();
         // yield return CreateTransient<ApresentacaoMapaDoTrabalho>();

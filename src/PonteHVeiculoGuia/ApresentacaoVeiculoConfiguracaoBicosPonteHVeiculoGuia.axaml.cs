@@ -47,6 +47,11 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
 			this.textBox1.PropertyChanged -= this.OnTextBoxTextChanged;
 		}
 
+		public void Dispose()
+		{
+			this.textBox1.PropertyChanged -= this.OnTextBoxTextChanged;
+		}
+
 		private void SaveButton_Click(object sender, RoutedEventArgs e)
 		{
 			if (this.isSaveActive && this.SaveButton != null)
@@ -61,6 +66,7 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
 
 		private void AlterarVazaoBico_Click(object sender, RoutedEventArgs e)
 		{
+			this.ModeloApresentacao.AlterarVazaoDoBico();
 			this.AlterarPopUp.CloseDialogCommand.Execute(null);
 		}
 

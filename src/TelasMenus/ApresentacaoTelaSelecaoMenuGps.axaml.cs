@@ -2,7 +2,6 @@ using Avalonia.Markup.Xaml;
 using Solribex.Apresentacao.Avalonia.Buttons;
 
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.Resources;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasMenus;
 using Solribex.Apresentacao.Avalonia.Headers;
 

@@ -1,6 +1,5 @@
 using Avalonia.Controls;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.Resources;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasMenus;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasMenus

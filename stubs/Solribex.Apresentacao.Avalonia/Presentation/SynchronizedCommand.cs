@@ -31,7 +31,7 @@ public class SynchronizedCommand : ICommand
 
     public bool CanExecute(object? parameter) => !executando && (podeExecutar?.Invoke() ?? true);
 
-    public async void Execute(object? parameter) => await ExecuteAsync(parameter);
+    public void Execute(object? parameter) => _ = ExecuteAsync(parameter);
 
     public async Task ExecuteAsync(object? parameter)
     {

@@ -49,6 +49,9 @@ public abstract class ModeloApresentacaoBase : INotifyPropertyChanged
 
     protected static void Fechar(object? resultado) => Navegador.Atual.Voltar(resultado);
 
+    /// <summary>Runs on the UI thread: the controllers report from their timer's thread.</summary>
+    protected static void NaInterface(Action acao) => global::Avalonia.Threading.Dispatcher.UIThread.Post(acao);
+
     protected void OnPropertyChanged([CallerMemberName] string? nome = null)
         => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nome));
 

@@ -42,6 +42,10 @@ namespace Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo
         public T Controlador<T>() where T : ModeloAplicacaoControladorPulverizacao
             => SessaoAtual?.ControladorPulverizacao as T ?? Sessoes.Select(s => s.ControladorPulverizacao).OfType<T>().First();
 
+        /// <summary>The current session's spraying controller when it is of the type given, else the first session's of that type.</summary>
+        public ModeloAplicacaoControladorPulverizacao Controlador(IdentidadeTipoControlador tipo)
+            => SessaoAtual?.TipoControlador == tipo ? SessaoAtual.ControladorPulverizacao : Controladores([tipo]).First();
+
         /// <summary>The current session's guidance vehicle, else the first session's that has one.</summary>
         public ModeloAplicacaoControladorVeiculoGuia VeiculoGuia()
             => SessaoAtual?.ControladorVeiculoGuia ?? Sessoes.First(s => s.ControladorVeiculoGuia != null).ControladorVeiculoGuia!;

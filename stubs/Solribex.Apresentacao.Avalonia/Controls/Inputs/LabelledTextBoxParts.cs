@@ -80,7 +80,7 @@ internal sealed class LabelledTextBoxParts
         Label.Foreground = foreground;
         Label.FontSize = fontSize;
         Label.FontWeight = fontWeight;
-        Label.Margin = new Thickness(16, -fontSize * 0.7, 0, 0);
+        Label.RenderTransform = new TranslateTransform(16, -fontSize * 0.7);
     }
 
     /// <summary>Gives the watermark its own size; NaN keeps the typed text's size.</summary>
