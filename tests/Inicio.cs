@@ -8,6 +8,7 @@ using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer;
 using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Xunit;
 
 [assembly: AvaloniaTestApplication(typeof(Sprayer.Tests.Inicio))]
@@ -56,6 +57,10 @@ public static class Inicio
         janela.MouseUp(centro, MouseButton.Left);
         Processar(janela);
     }
+
+    /// <summary>Whether the popup of that name shows its dialog.</summary>
+    public static bool Aberto(Window janela, string popup) =>
+        Controle<DialogHost>(janela, popup).GetVisualChildren().Any(c => c.IsVisible);
 
     public static T Controle<T>(Window janela, string nome) where T : Control =>
         Tela(janela).GetVisualDescendants().OfType<T>().First(c => c.Name == nome);

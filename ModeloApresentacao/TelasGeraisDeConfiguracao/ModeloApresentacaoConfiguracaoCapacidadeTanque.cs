@@ -39,7 +39,7 @@ public class ModeloApresentacaoConfiguracaoCapacidadeTanque : ModeloApresentacao
         set => Set(ref litrosNivelAlarme, value);
     }
 
-    /// <summary>The view's "saved" popup, handed over by the view when Salvar is clicked.</summary>
+    /// <summary>The view's "saved" popup, handed over by the view when Salvar is tapped, after the command runs: so it is run once the tap is over.</summary>
     public ICommand? ShowPopupSalvar { get; set; }
 
     public SynchronizedCommand SalvarCommand { get; }
@@ -66,6 +66,6 @@ public class ModeloApresentacaoConfiguracaoCapacidadeTanque : ModeloApresentacao
             controlador.Parametros.LitrosNivelAlarme = LitrosNivelAlarme ?? 0;
         }
         Carregar();
-        ShowPopupSalvar?.Execute(null);
+        NaInterface(() => ShowPopupSalvar?.Execute(null));
     }
 }

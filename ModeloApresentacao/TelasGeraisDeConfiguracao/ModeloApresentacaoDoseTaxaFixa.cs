@@ -32,7 +32,7 @@ public class ModeloApresentacaoDoseTaxaFixa : ModeloApresentacaoBase
         set => Set(ref dose1, value);
     }
 
-    /// <summary>The view's "saved" popup, handed over by the view when Salvar is clicked.</summary>
+    /// <summary>The view's "saved" popup, handed over by the view when Salvar is tapped, after the command runs: so it is run once the tap is over.</summary>
     public ICommand? ShowPopupSalvar { get; set; }
 
     public SynchronizedCommand SalvarCommand { get; }
@@ -54,6 +54,6 @@ public class ModeloApresentacaoDoseTaxaFixa : ModeloApresentacaoBase
     {
         foreach (var controlador in controladores) controlador.Parametros.Dose1 = Dose1;
         doseSalva = Dose1;
-        ShowPopupSalvar?.Execute(null);
+        NaInterface(() => ShowPopupSalvar?.Execute(null));
     }
 }
