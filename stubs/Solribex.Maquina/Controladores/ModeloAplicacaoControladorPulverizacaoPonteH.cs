@@ -256,14 +256,14 @@ public abstract class ModeloAplicacaoControladorPulverizacao
             if (Pulverizando)
             {
                 double area = aplicando ? velocidade * larguraAberta * horas / 10 : 0;
-                Trabalho?.Acumular(area, velocidade * horas, decorrido, litros);
+                Trabalho?.Acumular(area, velocidade * horas, decorrido, litros, area * DoseTeorica);
 
                 metrosDesdeUltimoPonto += velocidade * horas * 1000;
                 if (gps is not null && metrosDesdeUltimoPonto >= MetrosEntrePontos)
                 {
                     metrosDesdeUltimoPonto = 0;
                     float dose = velocidade > 0 && larguraAberta > 0 ? vazao * 600 / (velocidade * larguraAberta) : 0;
-                    Trabalho?.Registrar(new PontoTrabalho(gps.Posicao.Latitude, gps.Posicao.Longitude, dose, velocidade, agora));
+                    Trabalho?.Registrar(new PontoTrabalho(gps.Posicao.Latitude, gps.Posicao.Longitude, dose, DoseTeorica, velocidade, agora));
                 }
             }
 

@@ -7,8 +7,12 @@ namespace Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 
 public sealed record IdentidadeTrabalho(Guid Id);
 
-/// <summary>A recorded position: decimal degrees, the dose applied there (L/ha), speed (km/h) and the moment.</summary>
-public sealed record PontoTrabalho(double Latitude, double Longitude, float Dose, float Velocidade, DateTime Momento);
+/// <summary>A recorded position: decimal degrees, the dose applied there and the dose asked for (L/ha), speed (km/h) and the moment.</summary>
+public sealed record PontoTrabalho(double Latitude, double Longitude, float Dose, float DoseTeorica, float Velocidade, DateTime Momento)
+{
+    /// <summary>How far the applied dose is from the dose asked for (%).</summary>
+    public float ErroDose => DoseTeorica > 0 ? (Dose - DoseTeorica) / DoseTeorica * 100 : 0;
+}
 
 /// <summary>A work and what the controller added up into it. Written on the controller's timer thread; read from any thread.</summary>
 public class Trabalho
@@ -37,6 +41,21 @@ public class Trabalho
 
     /// <summary>Product applied (L).</summary>
     public double ProdutoUtilizado { get; private set; }
+
+    /// <summary>Product the doses asked for over the area sprayed (L).</summary>
+    public double ProdutoTeorico { get; private set; }
+
+    /// <summary>How far the real dose is from the dose asked for (%).</summary>
+    public double ErroDose
+    {
+        get
+        {
+            lock (trava)
+            {
+                return ProdutoTeorico > 0 ? (ProdutoUtilizado - ProdutoTeorico) / ProdutoTeorico * 100 : 0;
+            }
+        }
+    }
 
     /// <summary>Distance over time worked (km/h).</summary>
     public double VelocidadeMedia
@@ -86,10 +105,11 @@ public class Trabalho
         }
     }
 
-    internal void Acumular(double area, double distancia, TimeSpan tempo, double produto)
+    internal void Acumular(double area, double distancia, TimeSpan tempo, double produto, double produtoTeorico)
     {
         lock (trava)
         {
+            ProdutoTeorico += produtoTeorico;
             Area += area;
             Distancia += distancia;
             TempoTrabalhado += tempo;
