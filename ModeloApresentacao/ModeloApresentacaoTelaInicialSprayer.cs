@@ -20,7 +20,7 @@ public class ModeloApresentacaoTelaInicialSprayer : ModeloApresentacaoBase
         VersaoDoSoftware = Assembly.GetEntryAssembly()?.GetName().Version?.ToString(3) ?? string.Empty;
         AlterarTrabalhoCommand = ComandoSemTela();
         GerenciarCommand = ComandoSemTela();
-        NavegarCommand = ComandoSemTela();
+        NavegarCommand = ComandoAbrir<ModeloApresentacaoOpcoesSeletorSprayer>();
         RelatorioCommand = ComandoAbrir<ModeloApresentacaoTelaSelecaoMenuRelatorio>(() => tarefaDiaria.TrabalhoAtual.Identidade);
         ConfigurarCommand = ComandoAbrir<ModeloApresentacaoTelaSelecaoMenuConfiguracao>();
     }
