@@ -12,7 +12,7 @@ public class ModeloApresentacaoTelaSelecaoMenuOperacao : ModeloApresentacaoBase
     public ModeloApresentacaoTelaSelecaoMenuOperacao(Dispositivo dispositivo, TarefaDiaria tarefaDiaria)
     {
         EventoExecutarAdicionarFerramentaDoses = ComandoAbrir<ModeloApresentacaoDoseTaxaFixa>(() => dispositivo.TiposControlador);
-        EventoExecutarAdicionarFerramentaAlarmes = ComandoSemTela();
+        EventoExecutarAdicionarFerramentaAlarmes = ComandoAbrir<ModeloApresentacaoListaDeAlarmes>(() => tarefaDiaria.TrabalhoAtual.Identidade);
     }
 
     public SynchronizedCommand EventoExecutarAdicionarFerramentaDoses { get; }

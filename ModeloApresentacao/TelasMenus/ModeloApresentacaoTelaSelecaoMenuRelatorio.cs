@@ -1,3 +1,4 @@
+using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasGeraisDeConfiguracao;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.Mensagens.Controlador.TarefaDiaria;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
@@ -15,9 +16,9 @@ public class ModeloApresentacaoTelaSelecaoMenuRelatorio : ModeloApresentacaoBase
     public ModeloApresentacaoTelaSelecaoMenuRelatorio(TarefaDiaria tarefaDiaria)
     {
         this.tarefaDiaria = tarefaDiaria;
-        ComandoMapa = ComandoSemTela();
-        ComandoIndicadores = ComandoSemTela();
-        ComandoAlarmes = ComandoSemTela();
+        ComandoMapa = ComandoAbrir<ModeloApresentacaoMapaDoTrabalho>(() => trabalho);
+        ComandoIndicadores = ComandoAbrir<ModeloApresentacaoRelatorio>(() => trabalho);
+        ComandoAlarmes = ComandoAbrir<ModeloApresentacaoListaDeAlarmes>(() => trabalho);
     }
 
     public string NomeTrabalho

@@ -32,9 +32,9 @@ public class ApresentacaoSprayerContainerBuilder : ImmutableContainerBuilder
         yield return CreateTransient<ApresentacaoConfiguracaoCapacidadeTanque>();
         yield return CreateTransient<ApresentacaoDoseTaxaFixa>();
         yield return CreateTransient<ApresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia>();
-        // yield return CreateTransient<ApresentacaoListaDeAlarmes>();
-        // yield return CreateTransient<ApresentacaoRelatorio>();
-        // yield return CreateTransient<ApresentacaoMapaDoTrabalho>();
+        yield return CreateTransient<ApresentacaoListaDeAlarmes>();
+        yield return CreateTransient<ApresentacaoRelatorio>();
+        yield return CreateTransient<ApresentacaoMapaDoTrabalho>();
               
         yield return CreateTransient<ApresentacaoSeletorSprayerPonteHVeiculoGuia3D>();
         yield return CreateTransient<ApresentacaoNavegacaoSprayer3DPonteHVeiculoGuia>();

@@ -1,8 +1,16 @@
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Templates;
 using Avalonia.Data;
 using Avalonia.Layout;
+using Avalonia.Markup.Xaml;
 using Avalonia.Media;
+using Avalonia.Styling;
+using System.Linq;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
+using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasGeraisDeConfiguracao;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
@@ -10,9 +18,85 @@ using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao;
 
 public partial class ApresentacaoListaDeAlarmes :
-    UserControl<ModeloApresentacaoListaDeAlarmes, IdentidadeTrabalho>
+    UserControl<ModeloApresentacaoListaDeAlarmes, IdentidadeTrabalho, Void>
 
 {
+    public override void InitializeComponent(bool loadXaml = true)
+    {
+#pragma warning disable ET0030
+        AvaloniaXamlLoader.Load(this);
+#pragma warning restore ET0030
+        var grade = this.FindControl<DataGrid>("GradeDeAlarmes")!;
+        grade.ColumnHeaderTheme = new ControlTheme(typeof(DataGridColumnHeader)) { Setters = { new Setter(TemplateProperty, new FuncControlTemplate<DataGridColumnHeader>(CriarCabecalhoDeColuna)) } };
+        ((DataGridTemplateColumn)grade.Columns[3]).CellTemplate = ModeloDoItemDeAlarme;
+        Resources["AscendingIcon"] = CriarIconeOrdenacaoCrescente();
+        Resources["DescendingIcon"] = CriarIconeOrdenacaoDecrescente();
+        MostrarIcone("BotaoPrimeiraPagina", CriarIconePrimeiraPagina());
+        MostrarIcone("BotaoPaginaAnterior", CriarIconePaginaAnterior());
+        MostrarIcone("BotaoProximaPagina", CriarIconeProximaPagina());
+        MostrarIcone("BotaoUltimaPagina", CriarIconeUltimaPagina());
+        ModeloApresentacao.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(ModeloApresentacao.AlarmesDaPagina))
+                grade.ItemsSource = ModeloApresentacao.AlarmesDaPagina.Select(a => new AlarmData(a.Identidade.IdentidadeAlarme, a.Momento, false)).ToList();
+        };
+    }
+
+    private void MostrarIcone(string botao, Geometry icone)
+    {
+        var vbotao = this.FindControl<VButton>(botao)!;
+        vbotao.VNormalIconOne = icone;
+        vbotao.VPressedIconOne = icone;
+    }
+
+    private static Control CriarCabecalhoDeColuna(DataGridColumnHeader cabecalho, INameScope escopo)
+    {
+        var borda = new Border();
+        borda.Bind(Layoutable.HeightProperty, new TemplateBinding(Layoutable.HeightProperty), BindingPriority.Template);
+        borda.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty), BindingPriority.Template);
+        borda.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty), BindingPriority.Template);
+        borda.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty), BindingPriority.Template);
+
+        var grade = new Grid
+        {
+            Name = "PART_ColumnHeaderRoot",
+            ColumnDefinitions =
+            {
+                new ColumnDefinition(new GridLength(0.85, GridUnitType.Star)),
+                new ColumnDefinition(new GridLength(0.15, GridUnitType.Star))
+            }
+        };
+        escopo.Register("PART_ColumnHeaderRoot", grade);
+        borda.Child = grade;
+
+        var apresentador = new ContentPresenter { Name = "PART_ContentPresenter" };
+        grade.Children.Add(apresentador);
+        escopo.Register("PART_ContentPresenter", apresentador);
+        apresentador.SetValue(Grid.ColumnProperty, 0, BindingPriority.Template);
+        apresentador.SetValue(Grid.ColumnSpanProperty, 2, BindingPriority.Template);
+        apresentador.Bind(Layoutable.HorizontalAlignmentProperty, new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty), BindingPriority.Template);
+        apresentador.Bind(Layoutable.VerticalAlignmentProperty, new TemplateBinding(ContentControl.VerticalContentAlignmentProperty), BindingPriority.Template);
+        apresentador.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty), BindingPriority.Template);
+        apresentador.Bind(ContentPresenter.FontSizeProperty, new TemplateBinding(TemplatedControl.FontSizeProperty), BindingPriority.Template);
+        apresentador.Bind(ContentPresenter.ForegroundProperty, new TemplateBinding(TemplatedControl.ForegroundProperty), BindingPriority.Template);
+
+        var iconeDeOrdenacao = new global::Avalonia.Controls.Shapes.Path { Name = "PART_SortIcon" };
+        grade.Children.Add(iconeDeOrdenacao);
+        escopo.Register("PART_SortIcon", iconeDeOrdenacao);
+        iconeDeOrdenacao.SetValue(Grid.ColumnProperty, 1, BindingPriority.Template);
+        iconeDeOrdenacao.SetValue(Layoutable.WidthProperty, 8d, BindingPriority.Template);
+        iconeDeOrdenacao.SetValue(Layoutable.HeightProperty, 10d, BindingPriority.Template);
+        iconeDeOrdenacao.SetValue(Layoutable.MarginProperty, new global::Avalonia.Thickness(0, 0, 8, 0), BindingPriority.Template);
+        iconeDeOrdenacao.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
+        iconeDeOrdenacao.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, BindingPriority.Template);
+        iconeDeOrdenacao.Bind(global::Avalonia.Controls.Shapes.Path.DataProperty, iconeDeOrdenacao.GetResourceObservable("AscendingIcon"), BindingPriority.Template);
+        iconeDeOrdenacao.Bind(global::Avalonia.Controls.Shapes.Shape.FillProperty, new TemplateBinding(TemplatedControl.ForegroundProperty), BindingPriority.Template);
+        iconeDeOrdenacao.SetValue(global::Avalonia.Visual.IsVisibleProperty, false, BindingPriority.Template);
+        iconeDeOrdenacao.SetValue(global::Avalonia.Controls.Shapes.Shape.StretchProperty, Stretch.Uniform, BindingPriority.Template);
+
+        return borda;
+    }
+
     private static Geometry CriarIconePrimeiraPagina() =>
         StreamGeometry.Parse("M5.41602 13.9927L15.3184 4.09033C16.0801 3.38721 16.0801 2.15674 15.3184 1.45361C14.6152 0.691895 13.3848 0.691895 12.6816 1.45361L1.43164 12.7036C0.669922 13.4067 0.669922 14.6372 1.43164 15.3403L12.6816 26.5903C13.0332 26.9419 13.502 27.1177 14.0293 27.1177C14.498 27.1177 14.9668 26.9419 15.3184 26.5903C16.0801 25.8872 16.0801 24.6567 15.3184 23.9536L5.41602 13.9927ZM16.666 13.9927L26.5684 4.09033C27.3301 3.38721 27.3301 2.15674 26.5684 1.45361C25.8652 0.691895 24.6348 0.691895 23.9316 1.45361L12.6816 12.7036C11.9199 13.4067 11.9199 14.6372 12.6816 15.3403L23.9316 26.5903C24.2832 26.9419 24.752 27.1177 25.2793 27.1177C25.748 27.1177 26.2168 26.9419 26.5684 26.5903C27.3301 25.8872 27.3301 24.6567 26.5684 23.9536L16.666 13.9927Z");
 

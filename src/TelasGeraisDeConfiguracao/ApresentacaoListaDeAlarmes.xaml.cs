@@ -5,7 +5,7 @@ using Avalonia.Data;
 using Avalonia.Data.Converters;
 using Avalonia.Layout;
 using Avalonia.Media;
-using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Converters;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.MensagensCapacidade.TrabalhoCapacidade;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasGeraisDeConfiguracao;
 using Solribex.Apresentacao.Avalonia.Preview;

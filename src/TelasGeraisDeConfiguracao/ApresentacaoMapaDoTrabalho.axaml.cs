@@ -6,7 +6,6 @@ using Avalonia.Markup.Xaml;
 using System.Runtime.CompilerServices;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasGeraisDeConfiguracao;
-using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.Resources;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Converters;
 using Solribex.Apresentacao.Avalonia.Inputs.TextBoxTypes.NumericTextBoxes;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
@@ -16,4 +15,6 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConf
 public partial class ApresentacaoMapaDoTrabalho : UserControl<ModeloApresentacaoMapaDoTrabalho, IdentidadeTrabalho, Void>, System.IDisposable
 {
     public ApresentacaoMapaDoTrabalho() => InitializeComponent();
+
+    public void Dispose() => ModeloApresentacao.Mapa = null;
 }
