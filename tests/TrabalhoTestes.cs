@@ -43,6 +43,8 @@ public class TrabalhoTestes
         Assert.IsType<ApresentacaoListaDeAlarmes>(janela.Content);
         var textos = Inicio.Textos(janela);
         Assert.Contains("CapacidadeTanqueMinimaLitros", textos);
+        Assert.Contains("Lista de Alarmes", textos);
+        Assert.Contains("Nome do alarme", textos);
         Assert.Contains(PrioridadesAlarmes.MediaPrioridade, textos);
         Assert.Contains(textos, t => t.Contains("1") && t.Contains("de"));
     }
@@ -83,6 +85,7 @@ public class TrabalhoTestes
         Assert.IsType<ApresentacaoRelatorio>(janela.Content);
         Assert.Contains(Math.Round(trabalho.Area, 2).ToString(), textos);
         Assert.Contains("0h:1m", textos);
+        Assert.Contains("Tempo trabalhado", textos);
         Assert.Contains(trabalho.ProdutoUtilizado.ToString("F2"), textos);
         Inicio.Clicar(janela, "Voltar");
         Assert.IsType<Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasMenus.ApresentacaoTelaSelecaoMenuRelatorio>(janela.Content);
