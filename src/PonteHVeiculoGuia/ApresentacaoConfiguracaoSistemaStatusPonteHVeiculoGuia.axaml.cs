@@ -27,7 +27,7 @@ using Solribex.Apresentacao.Avalonia.Cards;
 using Avalonia.Layout;
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
 
-    public partial class ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia : UserControl<ModeloApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia, Void, Void>
+    public partial class ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia : UserControl<ModeloApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia, Void, Void>, IDisposable
     {
         public Action<OpcoesMenuTelas> ShowTelaConfiguracaoAction { get; set; }
 
@@ -38,13 +38,31 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
             // others are null.
             this.InitializeComponent();
 
-            // Styling follows each card's VCardBackgroundEnum at construction time, and this file
-            // never reapplies it when the state changes later.
+            // Styling follows each card's VCardBackgroundEnum at construction time, and again whenever
+            // the bound state of the GPS or tank card changes.
             ApplyCardStyles(gpsCard);
             ApplyCardStyles(pilotoCard);
             ApplyCardStyles(tanqueCard);
             ApplyCardStyles(motorCard);
             ApplyCardStyles(esteiraCard);
+            gpsCard.PropertyChanged += OnCardPropertyChanged;
+            tanqueCard.PropertyChanged += OnCardPropertyChanged;
+            ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+        }
+
+        public void Dispose()
+        {
+            gpsCard.PropertyChanged -= OnCardPropertyChanged;
+            tanqueCard.PropertyChanged -= OnCardPropertyChanged;
+            ModeloApresentacao.Dispose();
+        }
+
+        private void OnCardPropertyChanged(object? sender, AvaloniaPropertyChangedEventArgs e)
+        {
+            if (e.Property == VCardInfo.VCardBackgroundEnumProperty && sender is VCardInfo card)
+            {
+                ApplyCardStyles(card);
+            }
         }
 
         /// <summary>

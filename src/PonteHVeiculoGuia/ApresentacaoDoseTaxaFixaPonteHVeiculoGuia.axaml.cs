@@ -1,13 +1,10 @@
 using Avalonia.Controls;
 using Avalonia.Input;
 using Avalonia.Interactivity;
-using Solribex.Aplicacao.Pulverizacao.ModelagemDados.Core.Model.Configuracao;
 using Solribex.Apresentacao.Avalonia.Inputs;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Confifuracao.Enumerados;
 using Solribex.Apresentacao.Avalonia.Buttons;
-using Solribex.Apresentacao.Avalonia.Controls;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using System.ComponentModel;
 using Avalonia.Markup.Xaml;
@@ -20,27 +17,12 @@ using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 using Solribex;
 using Solribex.Apresentacao.Avalonia.Headers;
-using Solribex.Apresentacao.Avalonia.Lists;
-using Solribex.Framework.Infraestrutura;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Configuracao;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Configuracao.Componentes.Ativacoes;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Configuracao.Componentes.UnidadeMedida;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Configuracao.Enumerados;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Guia;
-using Solribex.Maquina.Controladores.Mensagens.Veiculo.Enumeradores;
-using Solribex.Presentation.Components.Drawing.Cards;
-using Solribex.Presentation.Components.Drawing.StatusBatery;
-using Solribex.Presentation.Components.Drawing.Tables;
-using Solribex.Presentation.Components.Inputs.CheckBoxs;
-using Solribex.Presentation.Components.Inputs.Switchs;
-using Solribex.Presentation.Components.Table.DataGrid;
 using Solribex.Presentation.View;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
 
-public partial class ApresentacaoDoseTaxaFixaPonteHVeiculoGuia : global::Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia, Void, Void>, global::System.IDisposable
+public partial class ApresentacaoDoseTaxaFixaPonteHVeiculoGuia : global::Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia, Void, Void>, global::System.IDisposable, global::System.ComponentModel.INotifyPropertyChanged
 {
     private string dose1Valor = string.Empty;
     private string dose2Valor = string.Empty;
@@ -88,6 +70,14 @@ public partial class ApresentacaoDoseTaxaFixaPonteHVeiculoGuia : global::Solribe
     public ApresentacaoDoseTaxaFixaPonteHVeiculoGuia()
     {
         InitializeComponent();
+        ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+    }
+
+    public void Dispose()
+    {
+        textBox1.PropertyChanged -= OnTextBoxTextChanged;
+        textBox2.PropertyChanged -= OnTextBoxTextChanged;
+        textBox3.PropertyChanged -= OnTextBoxTextChanged;
     }
 
     protected override void OnAttachedToVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
@@ -137,8 +127,9 @@ public partial class ApresentacaoDoseTaxaFixaPonteHVeiculoGuia : global::Solribe
     }
     private void SaveButton_Click(object sender, RoutedEventArgs e)
     {
-        // The success dialog opens on every click. Nothing else is done with the three values
-        // here.
+        // The success dialog opens on every click, after the three values are stored in the
+        // controller.
+        ModeloApresentacao.Salvar(Dose1Valor, Dose2Valor, Dose3Valor);
         SalvarPopUp.OpenDialogCommand.Execute(null);
 
         if(isSaveActive && SaveButton != null)

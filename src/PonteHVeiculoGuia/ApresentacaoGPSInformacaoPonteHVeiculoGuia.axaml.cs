@@ -6,13 +6,19 @@ using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
 
 public partial class ApresentacaoGPSInformacaoPonteHVeiculoGuia
-    : UserControl<ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia>
+    : UserControl<ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia>, IDisposable
 {
     public Action<OpcoesMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
     
     public ApresentacaoGPSInformacaoPonteHVeiculoGuia()
     {
         InitializeComponent(true);
+        ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+    }
+
+    public void Dispose()
+    {
+        ModeloApresentacao.Dispose();
     }
 
 }

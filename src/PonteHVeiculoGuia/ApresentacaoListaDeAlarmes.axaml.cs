@@ -18,6 +18,13 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
         public ApresentacaoListaDeAlarmes()
         {
             InitializeComponent();
+            ModeloApresentacao.DefinirLinhas(alarme => new Util.AlarmData(alarme.Identidade.IdentidadeAlarme, alarme.Momento, false));
+            ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(Util.OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+        }
+
+        /// <summary>Holds no subscription: the list is read again each time the screen is shown.</summary>
+        public void Dispose()
+        {
         }
 
         protected override void OnAttachedToVisualTree(VisualTreeAttachmentEventArgs e)

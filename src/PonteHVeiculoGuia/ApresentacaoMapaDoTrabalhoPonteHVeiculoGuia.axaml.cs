@@ -1,28 +1,18 @@
 using System;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.Injetor;
-using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.Veiculo;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
-using Solribex.Framework.Modelos.Infraestrutura.Apresentacao;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Avalonia.Input;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
-using Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Trabalho.Status;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens;
-using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.Escopo;
-using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.Operacao;
 using Solribex.Maquina.Controladores.Mensagens;
-using Solribex.Maquina.Controladores.Apresentacao.Pulverizacao;
 using Avalonia.Controls.Primitives;
-using Solribex.Apresentacao.Avalonia.Graficos;
-using Solribex.Apresentacao.Avalonia.Views.Charts;
 using Avalonia.Collections;
 using Avalonia.Data;
 using Avalonia.Layout;
-using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativos.Sprayer.PonteHVeiculoGuia;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 
@@ -36,6 +26,14 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
         public ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia()
         {
             InitializeComponent();
+            ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(Util.OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+        }
+
+        public Action<Util.OpcoesMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
+
+        public void Dispose()
+        {
+            ModeloApresentacao.Dispose();
         }
 
 

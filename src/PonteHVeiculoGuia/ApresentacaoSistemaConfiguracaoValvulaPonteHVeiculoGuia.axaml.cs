@@ -4,16 +4,13 @@ using Avalonia.Controls;
 using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
 using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Apresentacao.Avalonia.Inputs;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
 using System.ComponentModel;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 using Avalonia.Threading;
 using Solribex.Infraestrutura.Dependency;
-using Solribex.Framework.Infraestrutura.Resources;
 using Solribex.Maquina.Controladores.Mensagens;
-using Solribex.Presentation.View.Enums;
-using Solribex.Presentation.View.Interfaces;
-using Solribex.Maquina.Controladores.Mensagens.Veiculo;
 using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
@@ -72,10 +69,23 @@ public partial class ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia : U
         textBox4.PropertyChanged += OnTextBoxTextChanged;
         textBox5.PropertyChanged += OnTextBoxTextChanged;
         textBox6.PropertyChanged += OnTextBoxTextChanged;
+        ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+    }
+
+    public void Dispose()
+    {
+        Loaded -= Window_Loaded;
+        textBox1.PropertyChanged -= OnTextBoxTextChanged;
+        textBox2.PropertyChanged -= OnTextBoxTextChanged;
+        textBox3.PropertyChanged -= OnTextBoxTextChanged;
+        textBox4.PropertyChanged -= OnTextBoxTextChanged;
+        textBox5.PropertyChanged -= OnTextBoxTextChanged;
+        textBox6.PropertyChanged -= OnTextBoxTextChanged;
     }
 
     private void SaveButton_Click(object? sender, RoutedEventArgs e)
     {
+        ModeloApresentacao.Salvar();
         SalvarPopUp.OpenDialogCommand.Execute(null);
         if (_isSaveActive == true && SaveButton is not null)
         {

@@ -10,6 +10,12 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
         public ApresentacaoSistemaInformacaoPonteHVeiculoGuia()
         {
             InitializeComponent();
+            ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util.OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+        }
+
+        /// <summary>Holds nothing to release: the serial number and version are read once.</summary>
+        public void Dispose()
+        {
         }
 
         public Action<Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util.OpcoesMenuTelas> ShowTelaConfiguracaoAction { get; set; }

@@ -1,5 +1,6 @@
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 
+using System;
 using System.Collections.ObjectModel;
 
 using Solribex.Maquina.Mensagens.ModuloControlador.Alarmes.Dados;
@@ -15,9 +16,10 @@ public readonly struct AlarmData
         {
             "Nenhum",
             "CapacidadeTanqueMinimaLitros",
+            "VazaoMinimaLitrosPorMinuto",
         };
 
-        // Valor indexes the list above, so only 0 and 1 map to a name. Any other value throws.
+        // Valor indexes the list above, so only 0 to 2 map to a name. Any other value throws.
         this.Name = nameOfAlarms[(int)identidadeAlarme.Valor];
         // Fields are not zero-padded, so 9:07:05 becomes "9:7:5".
         this.Date = $"{date.Day}/{date.Month}/{date.Year}";

@@ -2,6 +2,7 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 
 using Avalonia;
 using Avalonia.Controls;

@@ -1,0 +1,201 @@
+using System;
+using System.Linq;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Headless;
+using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.VisualTree;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
+using Solribex.Apresentacao.Avalonia.Inputs;
+using Solribex.Apresentacao.Mapa3DLight.Avalonia;
+using Solribex.Maquina.Controladores.Mensagens.Controlador.TarefaDiaria;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
+using Xunit;
+
+namespace Sprayer.Tests;
+
+/// <summary>The PonteH Guia module's sub screens (J21-J27), each shown alone in the window.</summary>
+public class ModuloPonteHTestes
+{
+    private static (Window Janela, T Tela, ModeloAplicacaoControladorPulverizacaoPonteH Controlador) Mostrar<T>(bool conectado = true) where T : Control
+    {
+        var janela = Inicio.Abrir();
+        var controlador = Inicio.Resolver<ModeloAplicacaoControladorPulverizacaoPonteH>();
+        if (conectado) controlador.Conectar(false);
+        var tela = Inicio.Resolver<T>();
+        janela.Content = tela;
+        Inicio.Processar(janela);
+        return (janela, tela, controlador);
+    }
+
+    private static void Digitar(Window janela, string caixa, string texto) => Inicio.Controle<VTextBoxWithLabel>(janela, caixa).VText = texto;
+
+    private static void ClicarEm(Window janela, Control controle)
+    {
+        var centro = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), janela)!.Value;
+        janela.MouseDown(centro, MouseButton.Left);
+        janela.MouseUp(centro, MouseButton.Left);
+        Inicio.Processar(janela);
+    }
+
+    [AvaloniaFact]
+    public void J21_StatusSegueAConexaoDoGpsEDoControlador()
+    {
+        var (janela, tela, controlador) = Mostrar<ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia>(conectado: false);
+        Assert.Equal(5, Inicio.Textos(janela).Count(t => t == "Desconectado"));
+
+        controlador.Conectar(false);
+        Inicio.Processar(janela);
+        Assert.Equal(2, Inicio.Textos(janela).Count(t => t == "Conectado"));
+        tela.Dispose();
+    }
+
+    [AvaloniaFact]
+    public void J22_TresDosesSalvasNoControlador()
+    {
+        var (janela, _, controlador) = Mostrar<ApresentacaoDoseTaxaFixaPonteHVeiculoGuia>();
+        Assert.Equal("100", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox1").VText);
+        Assert.Equal("0", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox2").VText);
+
+        Digitar(janela, "textBox2", "80.5");
+        Digitar(janela, "textBox3", "60");
+        Inicio.Clicar(janela, "Salvar");
+
+        Assert.Contains("Sucesso!", Inicio.Textos(janela));
+        Assert.Equal((100f, 80.5f, 60f), (controlador.Parametros.Dose1, controlador.Parametros.Dose2, controlador.Parametros.Dose3));
+    }
+
+    [AvaloniaFact]
+    public void J23_InformacaoDoGpsAoVivo()
+    {
+        var (janela, tela, controlador) = Mostrar<ApresentacaoGPSInformacaoPonteHVeiculoGuia>();
+        var gps = controlador.Veiculo.Controlador!.StatusControlador;
+        var textos = Inicio.Textos(janela);
+        Assert.Contains("18", textos);
+        Assert.Contains(gps.Qualidade.ToString(), textos);
+        Assert.Contains(gps.Posicao.LatitudeArcMeasurement, textos);
+
+        controlador.Parametros.VelocidadeDeSimulacao = 9;
+        controlador.Avancar(TimeSpan.FromMinutes(1));
+        Inicio.Processar(janela);
+        gps = controlador.Veiculo.Controlador!.StatusControlador;
+        textos = Inicio.Textos(janela);
+        Assert.Contains("9", textos);
+        Assert.Contains(Math.Round(gps.Posicao.Latitude, 6).ToString(), textos);
+        Assert.Contains(Math.Round(gps.Heading, 1).ToString(), textos);
+        tela.Dispose();
+    }
+
+    [AvaloniaFact]
+    public void J24_ListaDeAlarmesPaginasOrdemEFiltro()
+    {
+        var janela = Inicio.Abrir();
+        var controlador = Inicio.Resolver<ModeloAplicacaoControladorPulverizacaoPonteH>();
+        controlador.Conectar(false);
+        controlador.Parametros.VelocidadeDeSimulacao = 1;
+        controlador.Parametros.NivelTanque = controlador.Parametros.LitrosNivelAlarme + 1;
+        for (int i = 0; i < 7; i++)
+        {
+            controlador.AlterarStatus();
+            controlador.Avancar(TimeSpan.FromSeconds(30));
+            controlador.AlterarStatus();
+            controlador.Avancar(TimeSpan.FromSeconds(1));
+        }
+
+        Assert.Equal(8, Inicio.Resolver<TarefaDiaria>().TrabalhoAtual.Alarmes.Count);
+        var tela = Inicio.Resolver<ApresentacaoListaDeAlarmes>();
+        janela.Content = tela;
+        Inicio.Processar(janela);
+        var modelo = tela.ModeloApresentacao;
+        string Pagina() => string.Join(" ", Inicio.Textos(janela).SkipWhile(t => t != "Pagina").Take(4));
+        string[] Prioridades() => modelo.PaginacaoAlarmes.Cast<AlarmData>().Select(a => a.Prioridade!).ToArray();
+
+        Assert.Equal("Pagina 1 de 2", Pagina());
+        Assert.Equal(6, modelo.PaginacaoAlarmes.Count);
+        Assert.Contains("VazaoMinimaLitrosPorMinuto", Inicio.Textos(janela));
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "proximaPagButton"));
+        Assert.Equal("Pagina 2 de 2", Pagina());
+        Assert.Equal(2, modelo.PaginacaoAlarmes.Count);
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "pagAnteriorButton"));
+        Assert.Equal("Pagina 1 de 2", Pagina());
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "ultimaPagButton"));
+        Assert.Equal("Pagina 2 de 2", Pagina());
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "primeiraPagButton"));
+        Assert.Equal("Pagina 1 de 2", Pagina());
+
+        // Sorting by the priority column puts the high-priority (flow) alarms first, the tank alarm last.
+        ClicarEm(janela, janela.GetVisualDescendants().OfType<DataGridColumnHeader>().First(h => Equals(h.Content, "Prioridades")));
+        Assert.Equal("Prioridade", modelo.SortColumnName);
+        modelo.ComandoLastPage.Execute(null);
+        Assert.Equal(PrioridadesAlarmes.MediaPrioridade, Prioridades().Last());
+
+        var combo = janela.GetVisualDescendants().OfType<VComboBox>().Single();
+        combo.SelectedItem = "CapacidadeTanqueMinimaLitros";
+        Inicio.Processar(janela);
+        Assert.Equal("Pagina 1 de 1", Pagina());
+        Assert.Equal([PrioridadesAlarmes.MediaPrioridade], Prioridades());
+        combo.SelectedItem = "---";
+        Inicio.Processar(janela);
+        Assert.Null(modelo.TipoDeAlarmeSelecionado);
+        Assert.Equal("Pagina 1 de 2", Pagina());
+    }
+
+    [AvaloniaFact]
+    public void J25_MapaDoTrabalhoComEstatisticas()
+    {
+        var (janela, tela, controlador) = Mostrar<ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia>();
+        controlador.AlterarStatus();
+        controlador.Avancar(TimeSpan.FromMinutes(1));
+        Inicio.Processar(janela);
+
+        var trabalho = controlador.Trabalho!;
+        var textos = Inicio.Textos(janela);
+        Assert.Contains(trabalho.Area.ToString("F2"), textos);
+        Assert.Contains(trabalho.ProdutoUtilizado.ToString("F2"), textos);
+        Assert.Contains(controlador.Sensores.VazaoLitrosPorMin.ToString("F2"), textos);
+        Assert.Contains(100f.ToString("F2"), textos);
+        var mapa = janela.GetVisualDescendants().OfType<Mapa3DLightComponent>().Single();
+        Assert.Equal(trabalho.Pontos.Count, mapa.Pontos.Count);
+        Assert.True(mapa.Pontos.Count > 0);
+
+        tela.ModeloApresentacao.ComandoAproximarZoom.Execute(null);
+        Assert.Equal(1.5, mapa.Zoom);
+        tela.Dispose();
+    }
+
+    [AvaloniaFact]
+    public void J26_InformacaoDoSistemaEVoltarAoMenu()
+    {
+        var (janela, tela, _) = Mostrar<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>(conectado: false);
+        var textos = Inicio.Textos(janela);
+        Assert.Contains(Inicio.Resolver<TarefaDiaria>().NumeroDeSerie, textos);
+        Assert.Contains(System.Reflection.Assembly.GetEntryAssembly()!.GetName().Version!.ToString(3), textos);
+
+        OpcoesMenuTelas? pedido = null;
+        tela.ShowTelaConfiguracaoAction = tela => pedido = tela;
+        Inicio.Clicar(janela, "Voltar");
+        Assert.Equal(OpcoesMenuTelas.Nenhum, pedido);
+    }
+
+    [AvaloniaFact]
+    public void J27_ValvulaSalvaEAVelocidadeSimuladaMoveOGps()
+    {
+        var (janela, tela, controlador) = Mostrar<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>();
+        Assert.Equal("20", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox1").VText);
+        Assert.False(Inicio.Botao(janela, "Salvar").IsEnabled);
+
+        Digitar(janela, "textBox4", "12");
+        Digitar(janela, "textBox6", "Glifosato");
+        Inicio.Clicar(janela, "Salvar");
+        Assert.Contains("Alterações Salvas", Inicio.Textos(janela));
+        Assert.Equal((12f, "Glifosato"), (controlador.Parametros.VelocidadeDeSimulacao, controlador.Parametros.NomeDoProduto));
+
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        tela.Dispose();
+        janela.Content = Inicio.Resolver<ApresentacaoGPSInformacaoPonteHVeiculoGuia>();
+        Inicio.Processar(janela);
+        Assert.Contains("12", Inicio.Textos(janela));
+    }
+}
