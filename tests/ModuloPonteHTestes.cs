@@ -140,6 +140,14 @@ public class ModuloPonteHTestes
         Inicio.Processar(janela);
         Assert.Null(modelo.TipoDeAlarmeSelecionado);
         Assert.Equal("Pagina 1 de 2", Pagina());
+
+        // An alarm raised while the list is shown is listed at once.
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "ultimaPagButton"));
+        Assert.Equal(2, modelo.PaginacaoAlarmes.Count);
+        controlador.AlterarStatus();
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        Inicio.Processar(janela);
+        Assert.Equal(3, modelo.PaginacaoAlarmes.Count);
     }
 
     [AvaloniaFact]

@@ -17,13 +17,20 @@ public class ModeloApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia : Mode
     public ModeloApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia(ModeloAplicacaoControladorPulverizacaoPonteH controlador)
     {
         this.controlador = controlador;
-        controlador.Atualizado += AoAtualizar;
         Ler();
     }
 
     public VCardInfoBackgroundState EstadoGps { get => estadoGps; private set => Set(ref estadoGps, value); }
 
     public VCardInfoBackgroundState EstadoTanque { get => estadoTanque; private set => Set(ref estadoTanque, value); }
+
+    /// <summary>Follows the controller while the screen is shown; <see cref="Dispose"/> stops.</summary>
+    public void Iniciar()
+    {
+        controlador.Atualizado -= AoAtualizar;
+        controlador.Atualizado += AoAtualizar;
+        Ler();
+    }
 
     public void Dispose() => controlador.Atualizado -= AoAtualizar;
 

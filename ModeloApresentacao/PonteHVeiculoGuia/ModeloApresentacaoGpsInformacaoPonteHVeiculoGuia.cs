@@ -16,11 +16,18 @@ public class ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia : ModeloApresentac
     public ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia(ModeloAplicacaoControladorVeiculoGuia veiculo)
     {
         this.veiculo = veiculo;
-        veiculo.Atualizado += AoAtualizar;
         Ler();
     }
 
     public LeituraVeiculoGuia ModeloAplicacaoControladorVeiculoGuia { get => leitura; private set => Set(ref leitura, value); }
+
+    /// <summary>Follows the vehicle while the screen is shown; <see cref="Dispose"/> stops.</summary>
+    public void Iniciar()
+    {
+        veiculo.Atualizado -= AoAtualizar;
+        veiculo.Atualizado += AoAtualizar;
+        Ler();
+    }
 
     public void Dispose() => veiculo.Atualizado -= AoAtualizar;
 

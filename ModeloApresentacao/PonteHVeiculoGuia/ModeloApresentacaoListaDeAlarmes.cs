@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarme;
+using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloPulverizacao.Sensores;
 using Solribex.Maquina.Controladores.Mensagens.Controlador.TarefaDiaria;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 using Solribex.Maquina.Mensagens.ModuloControlador.Alarmes.Dados;
 using Solribex.Presentation.View;
 
@@ -12,13 +14,14 @@ namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeicu
 
 /// <summary>
 /// The current work's alarms, a page at a time: only those of the alarm type chosen (none chosen: all), sorted by
-/// the column chosen last (<see cref="SortColumnName"/>).
+/// the column chosen last (<see cref="SortColumnName"/>); while shown, an alarm the PonteH controller raises is listed at once.
 /// </summary>
-public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia
+public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia, IDisposable
 {
     public const int AlarmesPorPagina = 6;
 
     private readonly TarefaDiaria tarefaDiaria;
+    private readonly ModeloAplicacaoControladorPulverizacaoPonteH controlador;
     private string? tipoDeAlarmeSelecionado;
     private string? sortColumnName;
     private bool descendente;
@@ -27,9 +30,10 @@ public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoTelaDoMenuPont
     private Func<ApontamentoAlarme, object> criarItem = alarme => alarme;
     private IList paginacaoAlarmes = new ObservableCollection<ApontamentoAlarme>();
 
-    public ModeloApresentacaoListaDeAlarmes(TarefaDiaria tarefaDiaria)
+    public ModeloApresentacaoListaDeAlarmes(TarefaDiaria tarefaDiaria, ModeloAplicacaoControladorPulverizacaoPonteH controlador)
     {
         this.tarefaDiaria = tarefaDiaria;
+        this.controlador = controlador;
         TiposDeAlarme = Enum.GetValues<TipoAlarme>().Where(t => t != TipoAlarme.Nenhum).Select(t => new IdentidadeAlarme(t).Nome).Prepend("---").ToArray();
         ComandoFirstPage = new SynchronizedCommand(() => IrPara(1));
         ComandoPreviousPage = new SynchronizedCommand(() => IrPara(CurrentPage - 1));
@@ -79,9 +83,11 @@ public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoTelaDoMenuPont
 
     public SynchronizedCommand ComandoLastPage { get; }
 
-    /// <summary>Reads the work's alarms again and shows the current page (kept within the pages there are).</summary>
+    /// <summary>Reads the work's alarms again and shows the current page (kept within the pages there are); then follows the controller's alarms until <see cref="Dispose"/>.</summary>
     public void LoadPagedItems()
     {
+        controlador.AlarmeAlterado -= AoAlarmar;
+        controlador.AlarmeAlterado += AoAlarmar;
         IEnumerable<object> itens = tarefaDiaria.TrabalhoAtual.Alarmes
             .Where(a => tipoDeAlarmeSelecionado is null || a.Identidade.IdentidadeAlarme.Nome == tipoDeAlarmeSelecionado)
             .Select(criarItem);
@@ -99,6 +105,10 @@ public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoTelaDoMenuPont
             PaginacaoAlarmes.Add(item);
         }
     }
+
+    public void Dispose() => controlador.AlarmeAlterado -= AoAlarmar;
+
+    private void AoAlarmar(ApontamentoAlarmeAlterada<SensoresPulverizacao> alarme) => NaInterface(LoadPagedItems);
 
     private void IrPara(int pagina)
     {

@@ -28,7 +28,6 @@ public class ModeloApresentacaoMapaDoTrabalhoPonteHVeiculoGuia : ModeloApresenta
     {
         this.controlador = controlador;
         leitura = Leitura();
-        controlador.Atualizado += AoAtualizar;
         ComandoCentralizar = new SynchronizedCommand(() => Mapa?.Centralizar());
         ComandoAproximarZoom = new SynchronizedCommand(() => Mapa?.AproximarZoom());
         ComandoAfastarZoom = new SynchronizedCommand(() => Mapa?.AfastarZoom());
@@ -58,13 +57,23 @@ public class ModeloApresentacaoMapaDoTrabalhoPonteHVeiculoGuia : ModeloApresenta
 
     public void SetMonitorDispositivos(MonitorDispositivos monitorDispositivos) => MonitorDispositivos = monitorDispositivos;
 
+    /// <summary>Follows the controller while the screen is shown; <see cref="Dispose"/> stops.</summary>
+    public void Iniciar()
+    {
+        controlador.Atualizado -= AoAtualizar;
+        controlador.Atualizado += AoAtualizar;
+        Ler();
+    }
+
     public void Dispose() => controlador.Atualizado -= AoAtualizar;
 
-    private void AoAtualizar() => NaInterface(() =>
+    private void AoAtualizar() => NaInterface(Ler);
+
+    private void Ler()
     {
         ModeloAplicacaoControladorPulverizacaoPonteH = Leitura();
         Desenhar();
-    });
+    }
 
     private LeituraPulverizacao Leitura() => new(controlador.Sensores, controlador.Indicadores, controlador.Parametros.Copiar());
 

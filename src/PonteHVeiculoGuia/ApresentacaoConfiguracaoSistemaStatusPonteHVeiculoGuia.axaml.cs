@@ -57,6 +57,18 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
             ModeloApresentacao.Dispose();
         }
 
+        protected override void OnAttachedToVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+        {
+            base.OnAttachedToVisualTree(e);
+            ModeloApresentacao.Iniciar();
+        }
+
+        protected override void OnDetachedFromVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+        {
+            base.OnDetachedFromVisualTree(e);
+            ModeloApresentacao.Dispose();
+        }
+
         private void OnCardPropertyChanged(object? sender, AvaloniaPropertyChangedEventArgs e)
         {
             if (e.Property == VCardInfo.VCardBackgroundEnumProperty && sender is VCardInfo card)

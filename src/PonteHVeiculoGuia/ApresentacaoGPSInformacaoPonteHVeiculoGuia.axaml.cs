@@ -21,4 +21,16 @@ public partial class ApresentacaoGPSInformacaoPonteHVeiculoGuia
         ModeloApresentacao.Dispose();
     }
 
+    protected override void OnAttachedToVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+    {
+        base.OnAttachedToVisualTree(e);
+        ModeloApresentacao.Iniciar();
+    }
+
+    protected override void OnDetachedFromVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+    {
+        base.OnDetachedFromVisualTree(e);
+        ModeloApresentacao.Dispose();
+    }
+
 }

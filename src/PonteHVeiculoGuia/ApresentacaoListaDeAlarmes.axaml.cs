@@ -11,7 +11,7 @@ using Solribex.Apresentacao.Avalonia.Inputs;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
 {
-    public partial class ApresentacaoListaDeAlarmes : UserControl<ModeloApresentacaoListaDeAlarmes>
+    public partial class ApresentacaoListaDeAlarmes : UserControl<ModeloApresentacaoListaDeAlarmes>, IDisposable
     {
         public Action<Util.OpcoesMenuTelas> ShowTelaConfiguracaoAction { get; set; }
 
@@ -22,9 +22,15 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
             ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(Util.OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
         }
 
-        /// <summary>Holds no subscription: the list is read again each time the screen is shown.</summary>
         public void Dispose()
         {
+            ModeloApresentacao.Dispose();
+        }
+
+        protected override void OnDetachedFromVisualTree(VisualTreeAttachmentEventArgs e)
+        {
+            base.OnDetachedFromVisualTree(e);
+            ModeloApresentacao.Dispose();
         }
 
         protected override void OnAttachedToVisualTree(VisualTreeAttachmentEventArgs e)

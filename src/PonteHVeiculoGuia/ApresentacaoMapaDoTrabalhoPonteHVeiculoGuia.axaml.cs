@@ -36,6 +36,18 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
             ModeloApresentacao.Dispose();
         }
 
+        protected override void OnAttachedToVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+        {
+            base.OnAttachedToVisualTree(e);
+            ModeloApresentacao.Iniciar();
+        }
+
+        protected override void OnDetachedFromVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+        {
+            base.OnDetachedFromVisualTree(e);
+            ModeloApresentacao.Dispose();
+        }
+
 
 
         public void SetMonitorDispositivos(MonitorDispositivos monitorDispositivos) 
