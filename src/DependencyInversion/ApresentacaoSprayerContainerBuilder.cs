@@ -8,6 +8,8 @@ using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoGuia
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoGuia3D;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoNenhum;
 using Solribex.Infraestrutura.Dependency;
+using ApresentacaoListaDeAlarmes = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao.ApresentacaoListaDeAlarmes;
+using ApresentacaoMapaDoTrabalho = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao.ApresentacaoMapaDoTrabalho;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.DependencyInversion;
 

@@ -11,13 +11,26 @@ using Solribex.Apresentacao.Avalonia.Inputs;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
 {
-    public partial class ApresentacaoListaDeAlarmes : UserControl<ModeloApresentacaoListaDeAlarmes>
+    public partial class ApresentacaoListaDeAlarmes : UserControl<ModeloApresentacaoListaDeAlarmes>, IDisposable
     {
         public Action<Util.OpcoesMenuTelas> ShowTelaConfiguracaoAction { get; set; }
 
         public ApresentacaoListaDeAlarmes()
         {
             InitializeComponent();
+            ModeloApresentacao.DefinirLinhas(alarme => new Util.AlarmData(alarme.Identidade.IdentidadeAlarme, alarme.Momento, false));
+            ModeloApresentacao.VoltarAoMenu = () => { ShowTelaConfiguracaoAction?.Invoke(Util.OpcoesMenuTelas.Nenhum); return ShowTelaConfiguracaoAction != null; };
+        }
+
+        public void Dispose()
+        {
+            ModeloApresentacao.Dispose();
+        }
+
+        protected override void OnDetachedFromVisualTree(VisualTreeAttachmentEventArgs e)
+        {
+            base.OnDetachedFromVisualTree(e);
+            ModeloApresentacao.Dispose();
         }
 
         protected override void OnAttachedToVisualTree(VisualTreeAttachmentEventArgs e)
