@@ -66,6 +66,13 @@ public class ModeloApresentacaoConfiguracaoPulverizacaoPonteHVeiculoGuia : Model
         return Task.CompletedTask;
     }
 
+    /// <summary>Leaving the module for the controller choice disconnects the session's controller.</summary>
+    public override Task FuncaoVoltar()
+    {
+        ModeloAplicacaoControladorPulv.Desconectar();
+        return base.FuncaoVoltar();
+    }
+
     protected override Task AbrirNavegacao() => Task.CompletedTask;
 }
 

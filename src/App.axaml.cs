@@ -4,6 +4,8 @@ using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Markup.Xaml;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.DependencyInversion;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia.ModuloPrincipal;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Infraestrutura.Dependency;
@@ -38,7 +40,7 @@ public partial class App : Application
         return navegador;
     }
 
-    /// <summary>What the screens take in their constructors beside their own models: the stand-ins.</summary>
+    /// <summary>What the screens take in their constructors beside their own models: the stand-ins and the PonteH module's sub screens.</summary>
     private static IEnumerable<ContainerRegistration> Registros()
     {
         var tarefaDiaria = new TarefaDiaria(TarefaDiaria.ArquivoPadrao);
@@ -48,6 +50,15 @@ public partial class App : Application
         yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.Controlador<ModeloAplicacaoControladorPulverizacaoPonteH>());
         yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.Controlador<ModeloAplicacaoControladorPulverizacaoTransistor>());
         yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.VeiculoGuia());
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoConfiguracaoTanquePonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoDoseTaxaFixaPonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoGPSInformacaoPonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateTransient<PonteHVeiculoGuia.ApresentacaoListaDeAlarmes>();
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>();
     }
 
     private static IEnumerable<System.Type> EnumerarTipos(IEnumerable<ContainerRegistration> registros)

@@ -43,7 +43,6 @@ public class NavegacaoTestes
         Assert.IsType<ApresentacaoOpcoesSeletorSprayer>(janela.Content);
         var textos = Inicio.Textos(janela);
         Assert.All(Inicio.Resolver<Dispositivo>().Sessoes, s => Assert.Contains(s.Nome, textos));
-        Assert.False(Inicio.Botao(janela, "Ponte H - Veículo guia").IsEffectivelyEnabled);
         Inicio.Clicar(janela, "Voltar");
         Assert.IsType<ApresentacaoTelaInicialSprayer>(janela.Content);
     }

@@ -1,3 +1,4 @@
+using Solribex.Apresentacao.Avalonia.Preview;
 using System;
 using Solribex.Apresentacao.Avalonia.Cards.Enums;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
@@ -8,7 +9,7 @@ namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeicu
 /// System status: the GPS card follows the guidance vehicle's GPS connection, the tank card the PonteH controller's
 /// connection; the machine has no autopilot, engine or conveyor link, so those cards stay not connected.
 /// </summary>
-public class ModeloApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia, IDisposable
+public class ModeloApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia : ModeloApresentacaoBase, IDisposable
 {
     private readonly ModeloAplicacaoControladorPulverizacaoPonteH controlador;
     private VCardInfoBackgroundState estadoGps;

@@ -1,3 +1,4 @@
+using Solribex.Apresentacao.Avalonia.Preview;
 using System.Globalization;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
@@ -5,7 +6,7 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
 
 /// <summary>The three doses (L/ha) of the PonteH controller, stored by Salvar.</summary>
-public class ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia
+public class ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia : ModeloApresentacaoBase
 {
     public ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia(ModeloAplicacaoControladorPulverizacaoPonteH pulverizacao, ModeloAplicacaoControladorVeiculoGuia veiculo)
     {

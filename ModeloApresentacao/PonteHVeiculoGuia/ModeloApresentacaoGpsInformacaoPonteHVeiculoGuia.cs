@@ -1,3 +1,4 @@
+using Solribex.Apresentacao.Avalonia.Preview;
 using System;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 using Solribex.Mathematics.Model.Dimensions.Speed;
@@ -8,7 +9,7 @@ namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeicu
 /// The guidance vehicle's GPS, live: each step of the vehicle gives a new reading, in the shape the screen binds
 /// (ModeloAplicacaoControladorVeiculoGuia.Controlador.StatusControlador); no reading while the GPS is not connected.
 /// </summary>
-public class ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia, IDisposable
+public class ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia : ModeloApresentacaoBase, IDisposable
 {
     private readonly ModeloAplicacaoControladorVeiculoGuia veiculo;
     private LeituraVeiculoGuia leitura = new(null);

@@ -1,3 +1,4 @@
+using Solribex.Apresentacao.Avalonia.Preview;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeicu
 /// The current work's alarms, a page at a time: only those of the alarm type chosen (none chosen: all), sorted by
 /// the column chosen last (<see cref="SortColumnName"/>); while shown, an alarm the PonteH controller raises is listed at once.
 /// </summary>
-public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia, IDisposable
+public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoBase, IDisposable
 {
     public const int AlarmesPorPagina = 6;
 

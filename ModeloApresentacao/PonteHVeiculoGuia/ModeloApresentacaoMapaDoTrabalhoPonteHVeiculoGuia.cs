@@ -1,3 +1,4 @@
+using Solribex.Apresentacao.Avalonia.Preview;
 using System;
 using System.Linq;
 using Avalonia.Media;
@@ -14,7 +15,7 @@ namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeicu
 /// the nearest of the three doses: that dose's colour; within 10%: orange; else red), flow, area and product used,
 /// and the three doses; zoom and centre.
 /// </summary>
-public class ModeloApresentacaoMapaDoTrabalhoPonteHVeiculoGuia : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia, IDisposable
+public class ModeloApresentacaoMapaDoTrabalhoPonteHVeiculoGuia : ModeloApresentacaoBase, IDisposable
 {
     private static readonly Color[] CoresDasDoses = [Color.Parse("#A6CE38"), Color.Parse("#27CEB2"), Color.Parse("#518014")];
     private static readonly Color CorErro5 = Color.Parse("#FFA401");

@@ -1,3 +1,4 @@
+using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
@@ -6,7 +7,7 @@ namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeicu
 /// The regulating valve's parameters (currents, error level, calibrated return, pulses per litre, product, simulated
 /// speed), edited on the controller's edit copy and stored by Salvar; the controller then runs on them.
 /// </summary>
-public class ModeloApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia
+public class ModeloApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia : ModeloApresentacaoBase
 {
     public ModeloApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia(ModeloAplicacaoControladorPulverizacaoPonteH controlador)
     {

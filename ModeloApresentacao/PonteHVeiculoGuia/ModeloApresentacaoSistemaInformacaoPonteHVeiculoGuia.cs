@@ -1,10 +1,11 @@
+using Solribex.Apresentacao.Avalonia.Preview;
 using System.Reflection;
 using Solribex.Maquina.Controladores.Mensagens.Controlador.TarefaDiaria;
 
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
 
 /// <summary>The terminal's serial number (registry) and the software version (the program's assembly version).</summary>
-public class ModeloApresentacaoSistemaInformacaoPonteHVeiculoGuia : ModeloApresentacaoTelaDoMenuPonteHVeiculoGuia
+public class ModeloApresentacaoSistemaInformacaoPonteHVeiculoGuia : ModeloApresentacaoBase
 {
     public ModeloApresentacaoSistemaInformacaoPonteHVeiculoGuia(TarefaDiaria tarefaDiaria)
     {

@@ -17,6 +17,9 @@ public class ModeloApresentacaoRelatorio : ModeloApresentacaoBase
 
     public TrabalhoCapacidade? Trabalho { get; private set; }
 
+    /// <summary>The registry's current work, which the PonteH module's report shows.</summary>
+    public IdentidadeTrabalho TrabalhoAtual => tarefaDiaria.TrabalhoAtual.Identidade;
+
     public override void Abrir(object? parametro)
     {
         var trabalho = tarefaDiaria.Buscar((IdentidadeTrabalho)parametro!);

@@ -9,6 +9,7 @@ using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoGuia
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoNenhum;
 using Solribex.Infraestrutura.Dependency;
 using ApresentacaoListaDeAlarmes = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao.ApresentacaoListaDeAlarmes;
+using ApresentacaoSeletorSprayerPonteHVeiculoGuia = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia.ModuloPrincipal.ApresentacaoSeletorSprayerPonteHVeiculoGuia;
 using ApresentacaoMapaDoTrabalho = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao.ApresentacaoMapaDoTrabalho;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.DependencyInversion;
@@ -44,7 +45,7 @@ public class ApresentacaoSprayerContainerBuilder : ImmutableContainerBuilder
         yield return CreateTransient<ApresentacaoSeletorSprayerTransistorVeiculoGuia3D>();
         yield return CreateTransient<ApresentacaoNavegacaoSprayer3DTransistorVeiculoGuia>();   
         
-        // yield return CreateTransient<ApresentacaoSeletorSprayerPonteHVeiculoGuia>();
+        yield return CreateTransient<ApresentacaoSeletorSprayerPonteHVeiculoGuia>();
         yield return CreateTransient<ApresentacaoNavegacaoSprayer2DPonteHVeiculoGuia>();
         
         yield return CreateTransient<ApresentacaoSeletorSprayerTransistorVeiculoGuia>();

@@ -21,6 +21,7 @@ namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
 		public ApresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia()
 		{
 			InitializeComponent();
+			this.ModeloApresentacao.VoltarAoMenu = () => { this.ShowTelaConfiguracaoAction?.Invoke(Util.OpcoesMenuTelas.Nenhum); return this.ShowTelaConfiguracaoAction != null; };
 		}
 
 		public Action<Util.OpcoesMenuTelas>? ShowTelaConfiguracaoAction { get; set; }

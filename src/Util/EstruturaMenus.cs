@@ -16,7 +16,7 @@ public class EstruturaMenus : INotifyPropertyChanged
     private bool isVisible;
     private IEnumerable<byte> icone;
 
-    public EstruturaMenus(string nomeBotao, string tituloBotao, IEnumerable<byte> icone, Action commandoBotao, bool isVisible)
+    public EstruturaMenus(string nomeBotao, string tituloBotao, IEnumerable<byte> icone, Action commandoBotao, bool isVisible = false)
     {
         this.NomeBotao = nomeBotao;
         this.TituloBotao = tituloBotao;

@@ -8,12 +8,13 @@ using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia.ModuloPrincipal;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Resources;
-using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacaoControlador;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
+using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao;
+using ApresentacaoConfigurarTanquePonteHVeiculoGuia = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao.ApresentacaoConfiguracaoCapacidadeTanque;
 
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia.ModuloPrincipal;
@@ -32,6 +33,9 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
     private readonly ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmes;
     private readonly ApresentacaoSistemaInformacaoPonteHVeiculoGuia apresentacaoSistemaInformacaoPonteHVeiculoGuia;
     private readonly ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia apresentacaoMapaDoTrabalhoPonteHVeiculoGuia;
+    private readonly ApresentacaoRelatorio apresentacaoRelatorio;
+    private readonly ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia;
+    private readonly ApresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia;
     private readonly ModeloAplicacaoControladorPulverizacaoPonteH modeloAplicacaoControladorPulverizacaoPonteH;
     private readonly ModeloAplicacaoControladorVeiculoGuia modeloAplicacaoControladorVeiculoGuia;
 
@@ -46,8 +50,13 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
         ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmes,
         ApresentacaoSistemaInformacaoPonteHVeiculoGuia apresentacaoSistemaInformacaoPonteHVeiculoGuia,
         ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia apresentacaoMapaDoTrabalhoPonteHVeiculoGuia,
-        ApresentacaoRelatorio apresentacaoRelatorio)
+        ApresentacaoRelatorio apresentacaoRelatorio,
+        ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia,
+        ApresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia)
     {
+        this.apresentacaoRelatorio = apresentacaoRelatorio;
+        this.apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia = apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia;
+        this.apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia = apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia;
         this.apresentacaoConfigurarTanquePonteHVeiculoGuia = apresentacaoConfigurarTanquePonteHVeiculoGuia;
         this.apresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia = apresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia;
         this.apresentacaoConfiguracaoTanquePonteHVeiculoGuia = apresentacaoConfiguracaoTanquePonteHVeiculoGuia;
@@ -97,7 +106,20 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
         FuncaoMenuPrincipal();
 
         // Usar isso apenas para maquinas apenas com Pulverizador não usar para as com Granulador ou Distribuidor
-        new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 2);
+        apresentacaoConfigurarTanquePonteHVeiculoGuia.Abrir(new[] { new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 2) });
+
+        // Each sub screen's Voltar returns to this menu; the tank configuration returns to the tank.
+        apresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoDoseTaxaFixaPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoGPSInformacaoPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoListaDeAlarmes.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoSistemaInformacaoPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoMapaDoTrabalhoPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoConfiguracaoTanquePonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
+        apresentacaoRelatorio.ModeloApresentacao.VoltarAoMenu = () => { FuncaoShowScreenConfiguracaoAction(OpcoesMenuTelas.Nenhum); return true; };
+        apresentacaoConfigurarTanquePonteHVeiculoGuia.ModeloApresentacao.VoltarAoMenu = () => { FuncaoShowScreenConfiguracaoAction(OpcoesMenuTelas.TelaConfiguracaoTanque); return true; };
 
         FuncaoShowScreenConfiguracaoAction(OpcoesMenuTelas.Nenhum);
     }
@@ -149,7 +171,7 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
             case OpcoesMenuTelas.TelaValvulaReguladora:
                 ExpanderConfiguracoes.IsVisible = true;
                 ExpanderConfiguracoes.IsPaneOpen = false;
-                ContentConfiguracao.Content = null;
+                ContentConfiguracao.Content = apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia;
                 break;
 
             case OpcoesMenuTelas.TelaSetupInicial:
@@ -183,7 +205,7 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
             case OpcoesMenuTelas.TelaBicosVeiculo:
                 ExpanderConfiguracoes.IsVisible = true;
                 ExpanderConfiguracoes.IsPaneOpen = false;
-                ContentConfiguracao.Content = null;
+                ContentConfiguracao.Content = apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia;
                 break;
 
             case OpcoesMenuTelas.TelaBarraDeLuzVeiculo:
@@ -242,7 +264,8 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
             case OpcoesMenuTelas.TelaRelatorioDados:
                 ExpanderConfiguracoes.IsVisible = true;
                 ExpanderConfiguracoes.IsPaneOpen = false;
-                ContentConfiguracao.Content = null;
+                apresentacaoRelatorio.Abrir(apresentacaoRelatorio.ModeloApresentacao.TrabalhoAtual);
+                ContentConfiguracao.Content = apresentacaoRelatorio;
                 break;
 
             case OpcoesMenuTelas.TelaMapaDados:

@@ -31,7 +31,10 @@ public class SynchronizedCommand : ICommand
 
     public bool CanExecute(object? parameter) => !executando && (podeExecutar?.Invoke() ?? true);
 
-    public void Execute(object? parameter) => _ = ExecuteAsync(parameter);
+    /// <summary>Runs without blocking the caller; a failure is rethrown on the UI thread.</summary>
+    public void Execute(object? parameter) => ExecuteAsync(parameter).ContinueWith(
+        falha => global::Avalonia.Threading.Dispatcher.UIThread.Post(() => System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(falha.Exception!.InnerException!)),
+        TaskContinuationOptions.OnlyOnFaulted);
 
     public async Task ExecuteAsync(object? parameter)
     {

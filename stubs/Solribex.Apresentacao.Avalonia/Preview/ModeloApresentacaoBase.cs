@@ -21,10 +21,13 @@ public abstract class ModeloApresentacaoBase : INotifyPropertyChanged
 
     public SynchronizedCommand VoltarCommand => ComandoVoltar;
 
-    /// <summary>Closes this screen and returns to the one that opened it.</summary>
+    /// <summary>Set where a menu shows this screen inside itself: returns to that menu and gives true, or gives false when no menu shows it.</summary>
+    public Func<bool>? VoltarAoMenu { get; set; }
+
+    /// <summary>Returns to the menu that shows this screen, else closes it and returns to the one that opened it.</summary>
     public virtual Task FuncaoVoltar()
     {
-        Navegador.Atual.Voltar(null);
+        if (VoltarAoMenu?.Invoke() != true) Navegador.Atual.Voltar(null);
         return Task.CompletedTask;
     }
 

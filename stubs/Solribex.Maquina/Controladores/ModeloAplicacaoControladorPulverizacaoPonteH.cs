@@ -39,6 +39,7 @@ public abstract class ModeloAplicacaoControladorPulverizacao
     protected ModeloAplicacaoControladorPulverizacao(IdentidadeTipoControlador tipo, ModeloAplicacaoControladorVeiculoGuia? veiculo)
     {
         TipoControlador = tipo;
+        ParametrosEditavel = Parametros.Copiar();
         Veiculo = veiculo ?? new ModeloAplicacaoControladorVeiculoGuia();
         Veiculo.Acoplar(this);
         AjustarSecoes();
@@ -49,24 +50,25 @@ public abstract class ModeloAplicacaoControladorPulverizacao
     /// <summary>The parameters the screens save, kept in memory for the run.</summary>
     public ParametrosPulverizacao Parametros { get; } = new();
 
-    /// <summary>A copy of the parameters that the editing screens change; <see cref="SalvarParametrosEditaveis"/> stores it.</summary>
-    public ParametrosPulverizacao ParametrosEditavel { get; private set; } = new();
+    /// <summary>The copy of the parameters that the editing screens change; <see cref="SalvarParametrosEditaveis"/> stores it.</summary>
+    public ParametrosPulverizacao ParametrosEditavel { get; }
 
-    /// <summary>Starts an edit: the editable copy takes the stored parameters.</summary>
-    public void EditarParametros() => ParametrosEditavel = Parametros.Copiar();
+    /// <summary>Starts an edit: the editable copy takes the stored nozzle and valve parameters.</summary>
+    public void EditarParametros() => CopiarEditaveis(Parametros, ParametrosEditavel);
 
     /// <summary>Stores the edited nozzle and valve parameters.</summary>
-    public void SalvarParametrosEditaveis()
+    public void SalvarParametrosEditaveis() => CopiarEditaveis(ParametrosEditavel, Parametros);
+
+    private static void CopiarEditaveis(ParametrosPulverizacao de, ParametrosPulverizacao para)
     {
-        var editavel = ParametrosEditavel;
-        Parametros.VazaoDoBico3BAR = editavel.VazaoDoBico3BAR;
-        Parametros.CorrenteMinimaValvula = editavel.CorrenteMinimaValvula;
-        Parametros.CorrenteMaximaValvula = editavel.CorrenteMaximaValvula;
-        Parametros.NivelErroDesligamentoValvula = editavel.NivelErroDesligamentoValvula;
-        Parametros.RetornoCalibrado = editavel.RetornoCalibrado;
-        Parametros.PulsosPorLitro = editavel.PulsosPorLitro;
-        Parametros.NomeDoProduto = editavel.NomeDoProduto;
-        Parametros.VelocidadeDeSimulacao = editavel.VelocidadeDeSimulacao;
+        para.VazaoDoBico3BAR = de.VazaoDoBico3BAR;
+        para.CorrenteMinimaValvula = de.CorrenteMinimaValvula;
+        para.CorrenteMaximaValvula = de.CorrenteMaximaValvula;
+        para.NivelErroDesligamentoValvula = de.NivelErroDesligamentoValvula;
+        para.RetornoCalibrado = de.RetornoCalibrado;
+        para.PulsosPorLitro = de.PulsosPorLitro;
+        para.NomeDoProduto = de.NomeDoProduto;
+        para.VelocidadeDeSimulacao = de.VelocidadeDeSimulacao;
     }
 
     /// <summary>The vehicle that carries the boom: the session's guidance vehicle, or one of its own when the session has none.</summary>
