@@ -51,7 +51,7 @@ public partial class App : Application
         yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.Controlador<ModeloAplicacaoControladorPulverizacaoTransistor>());
         yield return ImmutableContainerBuilder.CreateTransient(_ => dispositivo.VeiculoGuia());
         yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia>();
-        yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoConfiguracaoTanquePonteHVeiculoGuia>();
+        yield return ImmutableContainerBuilder.CreateScoped<ApresentacaoConfiguracaoTanquePonteHVeiculoGuia>();
         yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia>();
         yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoDoseTaxaFixaPonteHVeiculoGuia>();
         yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoGPSInformacaoPonteHVeiculoGuia>();

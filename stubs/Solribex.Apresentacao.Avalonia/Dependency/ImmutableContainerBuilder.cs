@@ -21,6 +21,9 @@ public class ImmutableContainerBuilder
 
     public static ContainerRegistration CreateSingleton<T>(T? instancia = null) where T : class => new(typeof(T), ServiceLifetime.Singleton, instancia);
 
+    /// <summary>One instance for each screen the navigator opens, shared by the screens that screen takes.</summary>
+    public static ContainerRegistration CreateScoped<T>() where T : class => new(typeof(T), ServiceLifetime.Scoped);
+
     public static ContainerRegistration CreateTransient<T>(Func<IServiceProvider, T> fabrica) where T : class => new(typeof(T), ServiceLifetime.Transient, Fabrica: fabrica);
 
     /// <summary>Builds the container from these registrations plus the ones given.</summary>

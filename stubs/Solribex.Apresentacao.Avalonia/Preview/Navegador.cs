@@ -13,7 +13,7 @@ public sealed class Navegador
     private readonly IServiceProvider servicos;
     private readonly ContentControl janela;
     private readonly Dictionary<Type, Type> telasPorModelo = new();
-    private readonly Stack<(Control Tela, TaskCompletionSource<object?> Fim)> pilha = new();
+    private readonly Stack<(Control Tela, TaskCompletionSource<object?> Fim, IServiceScope Escopo)> pilha = new();
 
     public Navegador(IServiceProvider servicos, ContentControl janela, IEnumerable<Type> telas)
     {
@@ -37,24 +37,25 @@ public sealed class Navegador
 
     public bool PodeAbrir(Type modelo) => telasPorModelo.ContainsKey(modelo);
 
-    /// <summary>Opens the screen registered for the model type; the task ends with its result when it closes.</summary>
+    /// <summary>Opens the screen registered for the model type, in a scope of its own; the task ends with its result when it closes.</summary>
     public Task<object?> Abrir(Type modelo, object? parametro)
     {
-        var tela = (Control)Resolver(telasPorModelo[modelo]);
+        var escopo = servicos.CreateScope();
+        var tela = (Control)ActivatorUtilities.GetServiceOrCreateInstance(escopo.ServiceProvider, telasPorModelo[modelo]);
         var fim = new TaskCompletionSource<object?>();
-        pilha.Push((tela, fim));
+        pilha.Push((tela, fim, escopo));
         (tela as ITelaComParametro)?.Abrir(parametro);
         janela.Content = tela;
         return fim.Task;
     }
 
-    /// <summary>Closes the screen on top and shows the one that opened it.</summary>
+    /// <summary>Closes the screen on top, disposing what its scope made, and shows the one that opened it.</summary>
     public void Voltar(object? resultado)
     {
         if (pilha.Count < 2) return;
-        var (tela, fim) = pilha.Pop();
+        var (_, fim, escopo) = pilha.Pop();
         janela.Content = pilha.Peek().Tela;
-        (tela as IDisposable)?.Dispose();
+        escopo.Dispose();
         fim.TrySetResult(resultado);
     }
 
