@@ -7,8 +7,6 @@ using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer;
-using Solribex.Drawing.Presentation.Avn.SkiaSharp;
-using Solribex.Maquina.Apresentacao.ApresentacaoAvalonia.Pulverizacao.Configuracao.Veiculos;
 using Avalonia.Markup.Xaml;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer

@@ -8,6 +8,7 @@ using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoGuia
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoGuia3D;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TransistorVeiculoNenhum;
 using Solribex.Infraestrutura.Dependency;
+using ApresentacaoMapaDoTrabalho = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao.ApresentacaoMapaDoTrabalho;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.DependencyInversion;
 

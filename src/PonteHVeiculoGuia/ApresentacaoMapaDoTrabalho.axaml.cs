@@ -25,6 +25,9 @@ public class ApresentacaoMapaDoTrabalho : UserControl<ModeloApresentacaoMapaDoTr
         base.ModeloApresentacao.SetMonitorDispositivos( monitorDispositivos);
     }
 
+    /// <summary>Lets go of the monitor handed over; the map stops following the work when it leaves the window.</summary>
+    public void Dispose() => ModeloApresentacao.SetMonitorDispositivos(null);
+
     public void InitializeComponent(bool loadXaml=true)
     {
         if (loadXaml)

@@ -6,7 +6,7 @@ using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
 
-public class ApresentacaoSeletorSprayerPonteHVeiculoGuia : UserControl<ModeloApresentacaoConfiguracaoPulverizacaoPonteHVeiculoGuia, SessaoDoDispositivo, Void>
+public partial class ApresentacaoSeletorSprayerPonteHVeiculoGuia : UserControl<ModeloApresentacaoConfiguracaoPulverizacaoPonteHVeiculoGuia, SessaoDoDispositivo, Void>
 {
     public ApresentacaoSeletorSprayerPonteHVeiculoGuia()
     {

@@ -6,7 +6,6 @@ using Solribex.Apresentacao.Avalonia.Cards;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.Util;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Configuracao.MeuAplicativo;
-using Solribex.Maquina.ModelosApresentacao.Base;
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia
 {

@@ -1,4 +1,4 @@
-// Stand-in for the maker's machine identities: application type and controller type.
+// Stand-in for the maker's machine identities: application, application type and controller type.
 namespace Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao
 {
     public sealed record IdentidadeTipoAplicacao(string Nome);
@@ -20,4 +20,10 @@ namespace Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados
 
         public static IdentidadeTipoControlador PonteH { get; } = new(FabricaIdentidadeTipoAplicacao.Pulverizacao, 2);
     }
+}
+
+namespace Solribex.Maquina.Mensagens.ModuloCapacidade.Aplicativos.Dados
+{
+    /// <summary>An application installed on the terminal.</summary>
+    public sealed record IdentidadeAplicativo(System.Guid Id);
 }
