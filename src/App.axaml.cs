@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
@@ -34,8 +35,9 @@ public partial class App : Application
     public static Navegador Iniciar(ContentControl janela)
     {
         var construtor = new ApresentacaoSprayerContainerBuilder();
-        var servicos = construtor.Build(Registros());
-        var navegador = new Navegador(servicos, janela, EnumerarTipos(construtor.Registrations));
+        var registros = Registros().ToList();
+        var servicos = construtor.Build(registros);
+        var navegador = new Navegador(servicos, janela, EnumerarTipos(construtor.Registrations.Concat(registros)));
         navegador.Abrir(typeof(ModeloApresentacaoTelaInicialSprayer), null);
         return navegador;
     }

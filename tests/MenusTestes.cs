@@ -65,6 +65,9 @@ public class MenusTestes
 
         Assert.IsType<ApresentacaoTelaSelecaoMenuGps>(janela.Content);
         Assert.False(Inicio.Botao(janela, "Deslocamento da antena").IsEffectivelyEnabled);
+        Inicio.Clicar(janela, "Informação da Antena");
+        ((ApresentacaoGPSInformacaoPonteHVeiculoGuia)janela.Content!).ModeloApresentacao.ComandoVoltar.Execute(null);
+        Inicio.Processar(janela);
         Inicio.Clicar(janela, "Voltar");
         Assert.IsType<ApresentacaoTelaSelecaoMenuInstalacao>(janela.Content);
     }

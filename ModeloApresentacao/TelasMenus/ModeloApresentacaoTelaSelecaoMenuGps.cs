@@ -1,14 +1,15 @@
+using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Presentation.View;
 
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasMenus;
 
-/// <summary>Menu GPS: Informação da Antena; Deslocamento Antena has no screen in this code.</summary>
+/// <summary>Menu GPS: Informação da Antena opens the GPS information; Deslocamento Antena has no screen in this code.</summary>
 public class ModeloApresentacaoTelaSelecaoMenuGps : ModeloApresentacaoBase
 {
     public ModeloApresentacaoTelaSelecaoMenuGps()
     {
-        ComandoInformacaoAntena = ComandoSemTela();
+        ComandoInformacaoAntena = ComandoAbrir<ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia>();
         ComandoDeslocamentoAntena = ComandoSemTela();
     }
 
