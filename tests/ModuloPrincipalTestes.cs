@@ -64,7 +64,8 @@ public class ModuloPrincipalTestes
         Inicio.Clicar(janela, "Voltar");
         Inicio.Clicar(janela, "Dados");
         Inicio.Clicar(janela, "Relatório");
-        ((ApresentacaoRelatorio)Mostrada(janela, "ContentConfiguracao")!).ModeloApresentacao.ComandoVoltar.Execute(null);
+        var relatorio = Assert.IsType<ApresentacaoRelatorio>(Mostrada(janela, "ContentConfiguracao"));
+        relatorio.ModeloApresentacao.ComandoVoltar.Execute(null);
         Inicio.Processar(janela);
         Assert.Null(Mostrada(janela, "ContentConfiguracao"));
 
