@@ -9,6 +9,7 @@ using Avalonia.VisualTree;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
+using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo;
 using Xunit;
 
 [assembly: AvaloniaTestApplication(typeof(Sprayer.Tests.Inicio))]
@@ -20,14 +21,18 @@ public static class Inicio
 {
     public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
 
+    /// <summary>Starts the program in a new headless window; the controllers a previous start connected stop first, so their timers post nothing into this one.</summary>
     public static Window Abrir()
     {
+        foreach (var sessao in (Navegador.Atual?.Resolver<Dispositivo>().Sessoes).OrEmpty()) sessao.ControladorPulverizacao.Desconectar();
         var janela = new Window { Width = 1280, Height = 800 };
         App.Iniciar(janela);
         janela.Show();
         Processar(janela);
         return janela;
     }
+
+    private static System.Collections.Generic.IEnumerable<T> OrEmpty<T>(this System.Collections.Generic.IEnumerable<T>? itens) => itens ?? [];
 
     public static void Processar(Window janela)
     {
