@@ -5,6 +5,7 @@ using Solribex.Apresentacao.Mapa3DLight.Avalonia;
 using Solribex.Maquina.Controladores.Mensagens.Controlador.TarefaDiaria;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 using Solribex.Presentation.View;
+using Avalonia.Media;
 using CorDoMapa = Avalonia.Media.Color;
 using Color = System.Drawing.Color;
 
@@ -86,13 +87,11 @@ public class ModeloApresentacaoMapaDoTrabalho : ModeloApresentacaoBase
         Desenhar();
     }
 
-    /// <summary>The colour of a point's dose error under the applied legend.</summary>
+    /// <summary>The colour of a point's dose error under the applied legend, as the legend shows it.</summary>
     public CorDoMapa Cor(float erroDose)
     {
         var erro = System.Math.Abs(erroDose);
-        return erro <= legenda.Inferior ? CorDoMapa.FromRgb(0x76, 0xFD, 0x9E)
-            : erro <= legenda.Superior ? CorDoMapa.FromRgb(0xFF, 0xED, 0xB2)
-            : CorDoMapa.FromRgb(0xFF, 0x57, 0x5D);
+        return erro <= legenda.Inferior ? Colors.Green : erro <= legenda.Superior ? Colors.Yellow : Colors.Red;
     }
 
     private void AlterarLegenda()
