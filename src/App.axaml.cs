@@ -37,7 +37,7 @@ public partial class App : Application
         var construtor = new ApresentacaoSprayerContainerBuilder();
         var registros = Registros().ToList();
         var servicos = construtor.Build(registros);
-        var navegador = new Navegador(servicos, janela, EnumerarTipos(construtor.Registrations.Concat(registros)));
+        var navegador = new Navegador(servicos, janela, construtor.Registrations.Concat(registros).Select(registro => registro.Tipo));
         navegador.Abrir(typeof(ModeloApresentacaoTelaInicialSprayer), null);
         return navegador;
     }
@@ -61,10 +61,5 @@ public partial class App : Application
         yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>();
         yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia>();
         yield return ImmutableContainerBuilder.CreateTransient<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>();
-    }
-
-    private static IEnumerable<System.Type> EnumerarTipos(IEnumerable<ContainerRegistration> registros)
-    {
-        foreach (var registro in registros) yield return registro.Tipo;
     }
 }

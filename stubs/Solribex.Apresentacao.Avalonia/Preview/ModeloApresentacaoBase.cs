@@ -45,9 +45,6 @@ public abstract class ModeloApresentacaoBase : INotifyPropertyChanged
 
     protected static bool PodeAbrir<TModelo>() => Navegador.Atual?.PodeAbrir(typeof(TModelo)) == true;
 
-    protected static async Task<TResultado?> Abrir<TModelo, TResultado>(object? parametro)
-        => (TResultado?)await Navegador.Atual.Abrir(typeof(TModelo), parametro);
-
     protected static Task Abrir<TModelo>(object? parametro = null) => Navegador.Atual.Abrir(typeof(TModelo), parametro);
 
     protected static void Fechar(object? resultado) => Navegador.Atual.Voltar(resultado);

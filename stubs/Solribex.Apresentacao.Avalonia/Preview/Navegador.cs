@@ -29,8 +29,6 @@ public sealed class Navegador
 
     public static Navegador Atual { get; private set; }
 
-    public Control? TelaAtual => pilha.Count > 0 ? pilha.Peek().Tela : null;
-
     public object Resolver(Type tipo) => ActivatorUtilities.GetServiceOrCreateInstance(servicos, tipo);
 
     public T Resolver<T>() => (T)Resolver(typeof(T));

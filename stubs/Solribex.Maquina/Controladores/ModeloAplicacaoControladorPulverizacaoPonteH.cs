@@ -128,7 +128,7 @@ public abstract class ModeloAplicacaoControladorPulverizacao
             metrosDesdeUltimoPonto = MetrosEntrePontos;
         }
 
-        Veiculo.ConectarSemTemporizador();
+        Veiculo.Conectar();
         if (comTemporizador)
         {
             relogio.Restart();
@@ -151,7 +151,7 @@ public abstract class ModeloAplicacaoControladorPulverizacao
             Sensores = new SensoresPulverizacao(0, 0);
         }
 
-        Veiculo.DesconectarSemTemporizador();
+        Veiculo.Desconectar();
         Atualizado?.Invoke();
     }
 

@@ -1,8 +1,6 @@
 // Stand-in for the maker's guidance vehicle application model: the simulated vehicle (GPS) of a session.
 using System;
-using System.Diagnostics;
 using System.Globalization;
-using System.Threading;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
@@ -17,11 +15,7 @@ public class ModeloAplicacaoControladorVeiculoGuia
     private const double MetrosPorGrauLatitude = 111_320;
 
     private readonly object trava = new();
-    private readonly Stopwatch relogio = new();
     private ModeloAplicacaoControladorPulverizacao? dono;
-    private Timer? temporizador;
-    private TimeSpan ultimoTique;
-    private int tiqueEmCurso;
 
     // Where the vehicle is: pass number, metres run in the current stretch (pass or turn), turning or not.
     private int passada;
@@ -39,34 +33,6 @@ public class ModeloAplicacaoControladorVeiculoGuia
 
     /// <summary>Raised after each step and each connection change (on the timer's thread for steps).</summary>
     public event Action? Atualizado;
-
-    /// <summary>Connects the GPS. A vehicle coupled to a spraying controller connects that controller, whose timer moves both.</summary>
-    public void Conectar()
-    {
-        if (dono is not null)
-        {
-            dono.Conectar();
-            return;
-        }
-
-        ConectarSemTemporizador();
-        relogio.Restart();
-        ultimoTique = TimeSpan.Zero;
-        temporizador = new Timer(_ => Tique(), null, ModeloAplicacaoControladorPulverizacao.IntervaloTemporizador, ModeloAplicacaoControladorPulverizacao.IntervaloTemporizador);
-    }
-
-    public void Desconectar()
-    {
-        if (dono is not null)
-        {
-            dono.Desconectar();
-            return;
-        }
-
-        temporizador?.Dispose();
-        temporizador = null;
-        DesconectarSemTemporizador();
-    }
 
     /// <summary>Moves the vehicle by what it runs in <paramref name="decorrido"/> at the simulated speed.</summary>
     public void Avancar(TimeSpan decorrido)
@@ -116,7 +82,8 @@ public class ModeloAplicacaoControladorVeiculoGuia
         Parametros.Fonte = controlador.Parametros;
     }
 
-    internal void ConectarSemTemporizador()
+    /// <summary>Connects the GPS; the spraying controller it is coupled to connects it and moves it on its timer.</summary>
+    internal void Conectar()
     {
         lock (trava)
         {
@@ -136,7 +103,7 @@ public class ModeloAplicacaoControladorVeiculoGuia
         Atualizado?.Invoke();
     }
 
-    internal void DesconectarSemTemporizador()
+    internal void Desconectar()
     {
         lock (trava)
         {
@@ -145,26 +112,6 @@ public class ModeloAplicacaoControladorVeiculoGuia
         }
 
         Atualizado?.Invoke();
-    }
-
-    private void Tique()
-    {
-        if (Interlocked.Exchange(ref tiqueEmCurso, 1) == 1)
-        {
-            return;
-        }
-
-        try
-        {
-            TimeSpan agora = relogio.Elapsed;
-            TimeSpan decorrido = agora - ultimoTique;
-            ultimoTique = agora;
-            Avancar(decorrido);
-        }
-        finally
-        {
-            Interlocked.Exchange(ref tiqueEmCurso, 0);
-        }
     }
 
     private StatusVeiculoGuia Status(float velocidade)
