@@ -27,7 +27,6 @@ public abstract class ModeloApresentacaoNavegacaoSprayer : ModeloApresentacaoBas
     private double doseReal;
     private float doseTeorica;
     private float nivelTanque;
-    private float capacidadeTanque;
     private string tempoTrabalhado = "00:00:00";
     private float velocidade;
     private bool pulverizando;
@@ -42,7 +41,7 @@ public abstract class ModeloApresentacaoNavegacaoSprayer : ModeloApresentacaoBas
     }
 
     /// <summary>The session's name, shown in the header.</summary>
-    public string? Titulo { get => titulo; protected set => Set(ref titulo, value); }
+    public string? Titulo { get => titulo; set => Set(ref titulo, value); }
 
     public SynchronizedCommand? ComandoAlterarStatus { get => comandoAlterarStatus; set => Set(ref comandoAlterarStatus, value); }
 
@@ -77,8 +76,6 @@ public abstract class ModeloApresentacaoNavegacaoSprayer : ModeloApresentacaoBas
 
     /// <summary>Product in the tank (L).</summary>
     public float NivelTanque { get => nivelTanque; private set => Set(ref nivelTanque, value); }
-
-    public float CapacidadeTanque { get => capacidadeTanque; private set => Set(ref capacidadeTanque, value); }
 
     /// <summary>Time spent spraying in the current work, hh:mm:ss.</summary>
     public string TempoTrabalhado { get => tempoTrabalhado; private set => Set(ref tempoTrabalhado, value); }
@@ -117,7 +114,6 @@ public abstract class ModeloApresentacaoNavegacaoSprayer : ModeloApresentacaoBas
         DoseReal = trabalho?.DoseReal ?? 0;
         DoseTeorica = controlador.DoseTeorica;
         NivelTanque = (float)controlador.Parametros.NivelTanque;
-        CapacidadeTanque = controlador.Parametros.CapacidadeTanque;
         TimeSpan tempo = trabalho?.TempoTrabalhado ?? TimeSpan.Zero;
         TempoTrabalhado = $"{(int)tempo.TotalHours:00}:{tempo.Minutes:00}:{tempo.Seconds:00}";
         Velocidade = controlador.Sensores.Velocidade;
@@ -132,14 +128,13 @@ public abstract class ModeloApresentacaoNavegacaoSprayer : ModeloApresentacaoBas
         DesenharMapa();
     }
 
-    /// <summary>Draws the work's points, each coloured by its dose against the dose asked for.</summary>
+    /// <summary>Draws the work's points, each coloured by its dose against the dose asked for at that point.</summary>
     private void DesenharMapa()
     {
         IReadOnlyList<PontoTrabalho> pontos = controlador?.Trabalho?.Pontos ?? Array.Empty<PontoTrabalho>();
         if (mapa == null || pontos.Count == pontosDesenhados) return;
         pontosDesenhados = pontos.Count;
-        float teorica = controlador?.DoseTeorica ?? 0;
-        mapa.Desenhar(pontos.Select(p => new PontoDoMapa(p.Latitude, p.Longitude, Cor(p.Dose, teorica))).ToArray());
+        mapa.Desenhar(pontos.Select(p => new PontoDoMapa(p.Latitude, p.Longitude, Cor(p.Dose, p.DoseTeorica))).ToArray());
     }
 
     private static Color Cor(float dose, float teorica)

@@ -37,7 +37,7 @@ public class ConfiguracaoTestes
         Inicio.Processar(janela);
     }
 
-    private static bool PodeSalvar(Window janela) => Inicio.Controle<Button>(janela, "SaveButton").IsEnabled;
+    private static bool PodeSalvar(Window janela) => Inicio.Controle<Button>(janela, "SaveButton").IsEffectivelyEnabled;
 
     [AvaloniaFact]
     public void J8_CapacidadeDoTanqueSalvaNoControladorEAbreOPopup()
@@ -52,6 +52,10 @@ public class ConfiguracaoTestes
 
         Assert.All(controladores, c => Assert.Equal((3000f, 250f), (c.Parametros.CapacidadeTanque, c.Parametros.LitrosNivelAlarme)));
         Assert.True(Inicio.Aberto(janela, "SalvarPopUp"));
+        Inicio.Clicar(janela, "Fechar");
+        Assert.False(PodeSalvar(janela));
+        Digitar(janela, "TextBox1", 3100);
+        Assert.True(PodeSalvar(janela));
     }
 
     [AvaloniaFact]
@@ -67,6 +71,9 @@ public class ConfiguracaoTestes
         Assert.Equal(120f, controlador.Parametros.Dose1);
         Assert.True(Inicio.Aberto(janela, "SalvarPopUp"));
         Inicio.Clicar(janela, "Fechar");
+        Assert.False(PodeSalvar(janela));
+        Digitar(janela, "textBox1", 100);
+        Assert.True(PodeSalvar(janela));
 
         var resultado = Navegador.Atual.Abrir(typeof(ModeloApresentacaoDoseTaxaFixa), Inicio.Resolver<Dispositivo>().TiposControlador);
         Inicio.Processar(janela);

@@ -49,6 +49,9 @@ public static class Inicio
 
     public static string[] Textos(Visual raiz) => raiz.GetVisualDescendants().OfType<TextBlock>().Where(t => t.IsEffectivelyVisible).Select(Texto).ToArray();
 
+    /// <summary>The text shown right after the label given.</summary>
+    public static string Apos(Visual raiz, string rotulo) => Textos(raiz).SkipWhile(t => t != rotulo).ElementAt(1);
+
     /// <summary>The button of the shown screen whose text is the one given.</summary>
     public static Button Botao(Window janela, string texto) =>
         Tela(janela).GetVisualDescendants().OfType<Button>().Single(b => b.IsEffectivelyVisible && Textos(b).Contains(texto));

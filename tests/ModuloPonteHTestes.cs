@@ -16,18 +16,18 @@ using Xunit;
 
 namespace Sprayer.Tests;
 
-/// <summary>The PonteH Guia module's sub screens (J21-J27), each shown alone in the window.</summary>
+/// <summary>The PonteH Guia module's sub screens (J21-J27), each reached by its button in the module's configuration menu.</summary>
 public class ModuloPonteHTestes
 {
-    private static (Window Janela, T Tela, ModeloAplicacaoControladorPulverizacaoPonteH Controlador) Mostrar<T>(bool conectado = true) where T : Control
+    /// <summary>Opens the module, Configurar, then the menu's buttons given; the controller's timer is stopped, so the test moves the simulation.</summary>
+    private static (Window Janela, T Tela, ModeloAplicacaoControladorPulverizacaoPonteH Controlador) Mostrar<T>(params string[] botoes) where T : Control
     {
-        var janela = Inicio.Abrir();
-        var controlador = Inicio.Resolver<ModeloAplicacaoControladorPulverizacaoPonteH>();
-        if (conectado) controlador.Conectar(false);
-        var tela = Inicio.Resolver<T>();
-        janela.Content = tela;
-        Inicio.Processar(janela);
-        return (janela, tela, controlador);
+        var (janela, controlador) = ModuloPrincipalTestes.AbrirModulo();
+        controlador.Desconectar();
+        controlador.Conectar(false);
+        Inicio.Clicar(janela, "Configurar");
+        foreach (var botao in botoes) Inicio.Clicar(janela, botao);
+        return (janela, Assert.IsType<T>(ModuloPrincipalTestes.Mostrada(janela, "ContentConfiguracao")), controlador);
     }
 
     private static void Digitar(Window janela, string caixa, string texto) => Inicio.Controle<VTextBoxWithLabel>(janela, caixa).VText = texto;
@@ -43,19 +43,18 @@ public class ModuloPonteHTestes
     [AvaloniaFact]
     public void J21_StatusSegueAConexaoDoGpsEDoControlador()
     {
-        var (janela, tela, controlador) = Mostrar<ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia>(conectado: false);
-        Assert.Equal(5, Inicio.Textos(janela).Count(t => t == "Desconectado"));
-
-        controlador.Conectar(false);
-        Inicio.Processar(janela);
+        var (janela, _, controlador) = Mostrar<ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia>("Configuracao", "Sistema", "Status");
         Assert.Equal(2, Inicio.Textos(janela).Count(t => t == "Conectado"));
-        tela.Dispose();
+
+        controlador.Desconectar();
+        Inicio.Processar(janela);
+        Assert.Equal(5, Inicio.Textos(janela).Count(t => t == "Desconectado"));
     }
 
     [AvaloniaFact]
     public void J22_TresDosesSalvasNoControlador()
     {
-        var (janela, _, controlador) = Mostrar<ApresentacaoDoseTaxaFixaPonteHVeiculoGuia>();
+        var (janela, _, controlador) = Mostrar<ApresentacaoDoseTaxaFixaPonteHVeiculoGuia>("Configuracao", "Dose");
         Assert.Equal("100", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox1").VText);
         Assert.Equal("0", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox2").VText);
 
@@ -70,10 +69,10 @@ public class ModuloPonteHTestes
     [AvaloniaFact]
     public void J23_InformacaoDoGpsAoVivo()
     {
-        var (janela, tela, controlador) = Mostrar<ApresentacaoGPSInformacaoPonteHVeiculoGuia>();
+        var (janela, _, controlador) = Mostrar<ApresentacaoGPSInformacaoPonteHVeiculoGuia>("Configuracao", "GPS", "Informação");
         var gps = controlador.Veiculo.Controlador!.StatusControlador;
         var textos = Inicio.Textos(janela);
-        Assert.Contains("18", textos);
+        Assert.Equal("18", Inicio.Apos(janela, "Velocidade (Km/h)"));
         Assert.Contains(gps.Qualidade.ToString(), textos);
         Assert.Contains(gps.Posicao.LatitudeArcMeasurement, textos);
 
@@ -82,18 +81,15 @@ public class ModuloPonteHTestes
         Inicio.Processar(janela);
         gps = controlador.Veiculo.Controlador!.StatusControlador;
         textos = Inicio.Textos(janela);
-        Assert.Contains("9", textos);
+        Assert.Equal("9", Inicio.Apos(janela, "Velocidade (Km/h)"));
         Assert.Contains(Math.Round(gps.Posicao.Latitude, 6).ToString(), textos);
         Assert.Contains(Math.Round(gps.Heading, 1).ToString(), textos);
-        tela.Dispose();
     }
 
     [AvaloniaFact]
     public void J24_ListaDeAlarmesPaginasOrdemEFiltro()
     {
-        var janela = Inicio.Abrir();
-        var controlador = Inicio.Resolver<ModeloAplicacaoControladorPulverizacaoPonteH>();
-        controlador.Conectar(false);
+        var (janela, _, controlador) = Mostrar<ApresentacaoListaDeAlarmes>("Alarmes");
         controlador.Parametros.VelocidadeDeSimulacao = 1;
         controlador.Parametros.NivelTanque = controlador.Parametros.LitrosNivelAlarme + 1;
         for (int i = 0; i < 7; i++)
@@ -105,10 +101,8 @@ public class ModuloPonteHTestes
         }
 
         Assert.Equal(8, Inicio.Resolver<TarefaDiaria>().TrabalhoAtual.Alarmes.Count);
-        var tela = Inicio.Resolver<ApresentacaoListaDeAlarmes>();
-        janela.Content = tela;
         Inicio.Processar(janela);
-        var modelo = tela.ModeloApresentacao;
+        var modelo = ((ApresentacaoListaDeAlarmes)ModuloPrincipalTestes.Mostrada(janela, "ContentConfiguracao")!).ModeloApresentacao;
         string Pagina() => string.Join(" ", Inicio.Textos(janela).SkipWhile(t => t != "Pagina").Take(4));
         string[] Prioridades() => modelo.PaginacaoAlarmes.Cast<AlarmData>().Select(a => a.Prioridade!).ToArray();
 
@@ -126,7 +120,12 @@ public class ModuloPonteHTestes
         Assert.Equal("Pagina 1 de 2", Pagina());
 
         // Sorting by the priority column puts the high-priority (flow) alarms first, the tank alarm last.
-        ClicarEm(janela, janela.GetVisualDescendants().OfType<DataGridColumnHeader>().First(h => Equals(h.Content, "Prioridades")));
+        // The alarms' notifications cover the header's right part: the click lands on its left.
+        var cabecalho = janela.GetVisualDescendants().OfType<DataGridColumnHeader>().First(h => Equals(h.Content, "Prioridades"));
+        var ponto = cabecalho.TranslatePoint(new Point(20, cabecalho.Bounds.Height / 2), janela)!.Value;
+        janela.MouseDown(ponto, MouseButton.Left);
+        janela.MouseUp(ponto, MouseButton.Left);
+        Inicio.Processar(janela);
         Assert.Equal("Prioridade", modelo.SortColumnName);
         modelo.ComandoLastPage.Execute(null);
         Assert.Equal(PrioridadesAlarmes.MediaPrioridade, Prioridades().Last());
@@ -153,7 +152,7 @@ public class ModuloPonteHTestes
     [AvaloniaFact]
     public void J25_MapaDoTrabalhoComEstatisticas()
     {
-        var (janela, tela, controlador) = Mostrar<ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia>();
+        var (janela, tela, controlador) = Mostrar<ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia>("Dados", "Mapa");
         controlador.AlterarStatus();
         controlador.Avancar(TimeSpan.FromMinutes(1));
         Inicio.Processar(janela);
@@ -163,34 +162,31 @@ public class ModuloPonteHTestes
         Assert.Contains(trabalho.Area.ToString("F2"), textos);
         Assert.Contains(trabalho.ProdutoUtilizado.ToString("F2"), textos);
         Assert.Contains(controlador.Sensores.VazaoLitrosPorMin.ToString("F2"), textos);
-        Assert.Contains(100f.ToString("F2"), textos);
+        Assert.Equal(100f.ToString("F2"), Inicio.Apos(janela, "Dose 01 (L):"));
         var mapa = janela.GetVisualDescendants().OfType<Mapa3DLightComponent>().Single();
         Assert.Equal(trabalho.Pontos.Count, mapa.Pontos.Count);
         Assert.True(mapa.Pontos.Count > 0);
 
         tela.ModeloApresentacao.ComandoAproximarZoom.Execute(null);
         Assert.Equal(1.5, mapa.Zoom);
-        tela.Dispose();
     }
 
     [AvaloniaFact]
     public void J26_InformacaoDoSistemaEVoltarAoMenu()
     {
-        var (janela, tela, _) = Mostrar<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>(conectado: false);
+        var (janela, tela, _) = Mostrar<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>("Configuracao", "Sistema", "Informacao");
         var textos = Inicio.Textos(janela);
         Assert.Contains(Inicio.Resolver<TarefaDiaria>().NumeroDeSerie, textos);
         Assert.Contains(System.Reflection.Assembly.GetEntryAssembly()!.GetName().Version!.ToString(3), textos);
 
-        OpcoesMenuTelas? pedido = null;
-        tela.ShowTelaConfiguracaoAction = tela => pedido = tela;
-        Inicio.Clicar(janela, "Voltar");
-        Assert.Equal(OpcoesMenuTelas.Nenhum, pedido);
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
+        Assert.Null(ModuloPrincipalTestes.Mostrada(janela, "ContentConfiguracao"));
     }
 
     [AvaloniaFact]
     public void J27_ValvulaSalvaEAVelocidadeSimuladaMoveOGps()
     {
-        var (janela, tela, controlador) = Mostrar<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>();
+        var (janela, _, controlador) = Mostrar<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>("Configuracao", "Sistema", "Válvula Reg.");
         Assert.Equal("20", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox1").VText);
         Assert.False(Inicio.Botao(janela, "Salvar").IsEnabled);
 
@@ -201,9 +197,37 @@ public class ModuloPonteHTestes
         Assert.Equal((12f, "Glifosato"), (controlador.Parametros.VelocidadeDeSimulacao, controlador.Parametros.NomeDoProduto));
 
         controlador.Avancar(TimeSpan.FromSeconds(1));
-        tela.Dispose();
-        janela.Content = Inicio.Resolver<ApresentacaoGPSInformacaoPonteHVeiculoGuia>();
-        Inicio.Processar(janela);
-        Assert.Contains("12", Inicio.Textos(janela));
+        Inicio.Clicar(janela, "Fechar");
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
+        Inicio.Clicar(janela, "Voltar");
+        Inicio.Clicar(janela, "Configuracao");
+        Inicio.Clicar(janela, "GPS");
+        Inicio.Clicar(janela, "Informação");
+        Assert.Equal("12", Inicio.Apos(janela, "Velocidade (Km/h)"));
+    }
+
+    [AvaloniaFact]
+    public void EdicaoAbandonadaNaoESalva()
+    {
+        // Speed typed on the valve screen and left with Voltar; then a nozzle flow changed with Alterar.
+        var (janela, _, controlador) = Mostrar<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>("Configuracao", "Sistema", "Válvula Reg.");
+        Digitar(janela, "textBox4", "12");
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
+        Inicio.Clicar(janela, "Voltar");
+        Inicio.Clicar(janela, "Configuracao");
+        Inicio.Clicar(janela, "Veículo");
+        Inicio.Clicar(janela, "Bicos");
+        Inicio.Clicar(janela, "Fechar");
+        Digitar(janela, "textBox1", "2.5");
+        Inicio.Clicar(janela, "Salvar");
+        Inicio.Clicar(janela, "Sim");
+        Assert.Equal((2.5f, 18f), (controlador.Parametros.VazaoDoBico3BAR, controlador.Parametros.VelocidadeDeSimulacao));
+
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
+        Inicio.Clicar(janela, "Voltar");
+        Inicio.Clicar(janela, "Configuracao");
+        Inicio.Clicar(janela, "Sistema");
+        Inicio.Clicar(janela, "Válvula Reg.");
+        Assert.Equal("18", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox4").VText);
     }
 }

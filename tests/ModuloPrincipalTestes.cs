@@ -16,7 +16,7 @@ namespace Sprayer.Tests;
 /// <summary>The PonteH Guia module, reached from the home: Navegar, then its session.</summary>
 public class ModuloPrincipalTestes
 {
-    private static (Window Janela, ModeloAplicacaoControladorPulverizacaoPonteH Controlador) AbrirModulo()
+    internal static (Window Janela, ModeloAplicacaoControladorPulverizacaoPonteH Controlador) AbrirModulo()
     {
         var janela = Inicio.Abrir();
         Inicio.Clicar(janela, "Navegar");
@@ -24,7 +24,7 @@ public class ModuloPrincipalTestes
         return (janela, Inicio.Resolver<ModeloAplicacaoControladorPulverizacaoPonteH>());
     }
 
-    private static object? Mostrada(Window janela, string nome) => Inicio.Controle<ContentControl>(janela, nome).Content;
+    internal static object? Mostrada(Window janela, string nome) => Inicio.Controle<ContentControl>(janela, nome).Content;
 
     [AvaloniaFact]
     public void J19_SeletorAbreANavegacaoEMostraOsAlarmes()
@@ -91,9 +91,21 @@ public class ModuloPrincipalTestes
         Assert.True(Inicio.Aberto(janela, "ParcialPopUp"));
         Inicio.Clicar(janela, "Fechar");
 
+        // The level follows the controller while the tank is shown (its timer stopped, the test moves it).
+        controlador.Desconectar();
+        controlador.Conectar(false);
+        controlador.AlterarStatus();
+        controlador.Avancar(System.TimeSpan.FromSeconds(10));
+        Inicio.Processar(janela);
+        Assert.Contains($"{controlador.Parametros.NivelTanque:F2} L", Inicio.Textos(janela));
+
+        // A capacity typed and left with Voltar is dropped: Configurar shows the stored one again.
         Inicio.Clicar(janela, "Configurar");
-        Assert.IsType<ApresentacaoConfiguracaoCapacidadeTanque>(Mostrada(janela, "ContentConfiguracao"));
+        var capacidade = Inicio.Controle<FloatNumericNullTextBox>(janela, "TextBox1");
+        capacidade.ValorNumerico = 2500;
         Inicio.Clicar(janela, "Voltar");
         Assert.IsType<ApresentacaoConfiguracaoTanquePonteHVeiculoGuia>(Mostrada(janela, "ContentConfiguracao"));
+        Inicio.Clicar(janela, "Configurar");
+        Assert.Equal(controlador.Parametros.CapacidadeTanque, capacidade.ValorNumerico);
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.Media;
 using Avalonia.VisualTree;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia;
@@ -92,6 +93,13 @@ public class NavegacaoTestes
         var mapa = Inicio.Tela(janela).GetVisualDescendants().OfType<Mapa3DLightComponent>().Single();
         Assert.Equal(controlador.Trabalho!.Pontos.Count, mapa.Pontos.Count);
         Assert.True(mapa.Pontos.Count > 100);
+        Assert.Equal(Color.Parse("#FF76FD9E"), mapa.Pontos[0].Cor);
+
+        // A new dose: earlier points keep the colour of the dose asked for where they were sprayed.
+        controlador.Parametros.Dose1 = 30;
+        controlador.Avancar(TimeSpan.FromSeconds(2));
+        Inicio.Processar(janela);
+        Assert.Equal(Color.Parse("#FF76FD9E"), mapa.Pontos[0].Cor);
 
         Inicio.Clicar(janela, "Pausar");
         Assert.False(controlador.Pulverizando);
@@ -102,17 +110,15 @@ public class NavegacaoTestes
         Inicio.Processar(janela);
         Assert.IsType<ApresentacaoOpcoesSeletorSprayer>(janela.Content);
 
-        // The PonteH 2D screen, hosted by the PonteH guidance selector, asks it for screens.
-        var ponteH = Inicio.Resolver<ApresentacaoNavegacaoSprayer2DPonteHVeiculoGuia>();
-        var pedidas = new System.Collections.Generic.List<TiposTelas>();
-        ponteH.ShowScreenAction += pedidas.Add;
-        janela.Content = ponteH;
-        Inicio.Processar(janela);
+        // The PonteH 2D screen, hosted by the module's selector, shows its session and asks the selector for screens.
+        Inicio.Clicar(janela, "Ponte H - Veículo guia");
+        Assert.IsType<ApresentacaoNavegacaoSprayer2DPonteHVeiculoGuia>(ModuloPrincipalTestes.Mostrada(janela, "ScreenShown"));
+        Assert.Contains("Ponte H - Veículo guia", Inicio.Textos(janela));
+        Assert.Equal("100.0 L/ha", Inicio.Apos(janela, PulvRecurso.NavegacaoSprayer2DPonteHVeiculoGuiaDoseTeorica).Replace(',', '.'));
         Inicio.Clicar(janela, "Configurar");
-        Inicio.Clicar(janela, "Tanque");
+        Inicio.Clicar(janela, "Navegacao");
         Inicio.Clicar(janela, "Voltar");
-        Assert.Equal([TiposTelas.ApresentacaoConfiguracao, TiposTelas.ApresentacaoTanque, TiposTelas.ApresentacaoOpcoesControlador], pedidas);
-        Assert.Contains("100.0 L/ha", Inicio.Textos(janela).Select(t => t.Replace(',', '.')));
+        Assert.IsType<ApresentacaoOpcoesSeletorSprayer>(janela.Content);
     }
 
     [AvaloniaFact]

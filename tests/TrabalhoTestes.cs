@@ -46,7 +46,7 @@ public class TrabalhoTestes
         Assert.Contains("Lista de Alarmes", textos);
         Assert.Contains("Nome do alarme", textos);
         Assert.Contains(PrioridadesAlarmes.MediaPrioridade, textos);
-        Assert.Contains(textos, t => t.Contains("1") && t.Contains("de"));
+        Assert.Contains("Página 1 de 1", textos);
     }
 
     [AvaloniaFact]
@@ -61,12 +61,15 @@ public class TrabalhoTestes
         Assert.Equal(trabalho.Pontos.Count, mapa.Pontos.Count);
         Assert.Contains(trabalho.DoseReal.ToString("F2"), Inicio.Textos(janela));
         Assert.False(Inicio.Botao(janela, "Alterar Legenda").IsEffectivelyEnabled);
+        // A point the vehicle recorded more than 10 cm off its pass line is red; with limits of 20 and 30 cm, green.
+        var fora = trabalho.Pontos.ToList().FindIndex(p => Math.Abs(p.ErroEntreLinhas) > 10);
+        Assert.Equal(Colors.Red, mapa.Pontos[fora].Cor);
         var modelo = ((ApresentacaoMapaDoTrabalho)janela.Content!).ModeloApresentacao;
-        modelo.LimiteSuperior = 0.5f;
-        modelo.LimiteInferior = 0.1f;
+        modelo.LimiteSuperior = 30;
+        modelo.LimiteInferior = 20;
         Inicio.Processar(janela);
         Inicio.Clicar(janela, "Alterar Legenda");
-        Assert.Equal(modelo.Cor(trabalho.Pontos[0].ErroDose), mapa.Pontos[0].Cor);
+        Assert.Equal(Colors.Green, mapa.Pontos[fora].Cor);
         modelo.ComandoZoomIn.Execute(null);
         Assert.True(mapa.Zoom > 1);
         modelo.ComandoCentralizarView.Execute(null);

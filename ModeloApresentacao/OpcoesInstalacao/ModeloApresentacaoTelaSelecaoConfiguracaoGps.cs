@@ -1,11 +1,12 @@
+using Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Presentation.View;
 
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.OpcoesInstalacao;
 
 /// <summary>
-/// Another version's menu GPS: Deslocamento Antena, Deslocamento Vertical, Configuração da Antena and Informação da
-/// Antena have no screen that this program opens.
+/// Another version's menu GPS: Informação da Antena opens the GPS information; Deslocamento Antena, Deslocamento
+/// Vertical and Configuração da Antena have no screen that this program opens.
 /// </summary>
 public class ModeloApresentacaoTelaSelecaoConfiguracaoGps : ModeloApresentacaoBase
 {
@@ -17,5 +18,5 @@ public class ModeloApresentacaoTelaSelecaoConfiguracaoGps : ModeloApresentacaoBa
 
     public SynchronizedCommand BtnConfigAntenaGps { get; } = ComandoSemTela();
 
-    public SynchronizedCommand BtnInformacaoDoGps { get; } = ComandoSemTela();
+    public SynchronizedCommand BtnInformacaoDoGps { get; } = ComandoAbrir<ModeloApresentacaoGpsInformacaoPonteHVeiculoGuia>();
 }

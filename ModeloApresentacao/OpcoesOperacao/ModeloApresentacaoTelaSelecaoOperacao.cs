@@ -9,8 +9,8 @@ namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.OpcoesOpera
 
 /// <summary>
 /// Another version's menu Operação: Doses (fixed rate dose), Tanque (tank fill of the current session's controller,
-/// else the first session's) and Alarmes (the current work's alarm list); Simulação and Informação have no screen
-/// that this program opens.
+/// else the first session's), Alarmes (the current work's alarm list) and Informação (the system information);
+/// Simulação has no screen that this program opens.
 /// </summary>
 public class ModeloApresentacaoTelaSelecaoOperacao : ModeloApresentacaoBase
 {
@@ -24,7 +24,7 @@ public class ModeloApresentacaoTelaSelecaoOperacao : ModeloApresentacaoBase
         });
         ComandoSimularTrabalho = ComandoSemTela();
         ComandoListaDeAlarmes = ComandoAbrir<ModeloApresentacaoListaDeAlarmes>(() => tarefaDiaria.TrabalhoAtual.Identidade);
-        ComandoInformacaoSistema = ComandoSemTela();
+        ComandoInformacaoSistema = ComandoAbrir<PonteHVeiculoGuia.ModeloApresentacaoSistemaInformacaoPonteHVeiculoGuia>();
     }
 
     public InformacaoHeader InformacaoHeader { get; } = new();

@@ -6,7 +6,7 @@ using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo;
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
 
 /// <summary>The PonteH module's tank: the tank fill of the session's PonteH controller.</summary>
-public class ModeloApresentacaoConfiguracaoTanquePonteHVeiculoGuia : ModeloApresentacaoConfiguracaoTanque
+public class ModeloApresentacaoConfiguracaoTanquePonteHVeiculoGuia : ModeloApresentacaoConfiguracaoTanque, IDisposable
 {
     private readonly ModeloAplicacaoControladorPulverizacaoPonteH controlador;
 
@@ -14,9 +14,21 @@ public class ModeloApresentacaoConfiguracaoTanquePonteHVeiculoGuia : ModeloApres
         : base(dispositivo)
     {
         this.controlador = controlador;
-        Atualizar();
+        Ler();
     }
 
-    /// <summary>Reads the controller's tank again: the level falls while spraying.</summary>
-    public void Atualizar() => Abrir(Tuple.Create(controlador.TipoControlador, (float)controlador.Parametros.NivelTanque));
+    /// <summary>Reads the controller's tank and follows it until <see cref="Dispose"/>: the level falls while spraying.</summary>
+    public void Atualizar()
+    {
+        Dispose();
+        controlador.Atualizado += AoAtualizar;
+        Ler();
+    }
+
+    /// <summary>Stops following the controller.</summary>
+    public void Dispose() => controlador.Atualizado -= AoAtualizar;
+
+    private void AoAtualizar() => NaInterface(Ler);
+
+    private void Ler() => Abrir(Tuple.Create(controlador.TipoControlador, (float)controlador.Parametros.NivelTanque));
 }

@@ -43,10 +43,10 @@ public class ModeloApresentacaoMapaDoTrabalho : ModeloApresentacaoBase, IColecao
         }
     }
 
-    /// <summary>The monitor of the devices working per application that the view hands over.</summary>
-    public MonitorDispositivos? MonitorDispositivos { get; private set; }
-
-    public void SetMonitorDispositivos(MonitorDispositivos? monitorDispositivos) => MonitorDispositivos = monitorDispositivos;
+    /// <summary>The view hands over the monitor of the devices working per application; the map does not use it.</summary>
+    public void SetMonitorDispositivos(MonitorDispositivos? monitorDispositivos)
+    {
+    }
 
     private static Color Cor(float erro) =>
         erro <= 5 ? Color.FromRgb(0x76, 0xFD, 0x9E) : erro <= 10 ? Color.FromRgb(0xFF, 0xED, 0xB2) : Color.FromRgb(0xFF, 0x57, 0x5D);

@@ -37,8 +37,6 @@ public class ModeloApresentacaoMapaDoTrabalhoPonteHVeiculoGuia : ModeloApresenta
     /// <summary>The controller's last reading, in the shape the screen binds; replaced at each step.</summary>
     public LeituraPulverizacao ModeloAplicacaoControladorPulverizacaoPonteH { get => leitura; private set => Set(ref leitura, value); }
 
-    public MonitorDispositivos? MonitorDispositivos { get; private set; }
-
     /// <summary>The map of the screen, given by its map control.</summary>
     public IMapa? Mapa
     {
@@ -56,7 +54,10 @@ public class ModeloApresentacaoMapaDoTrabalhoPonteHVeiculoGuia : ModeloApresenta
 
     public SynchronizedCommand ComandoAfastarZoom { get; }
 
-    public void SetMonitorDispositivos(MonitorDispositivos monitorDispositivos) => MonitorDispositivos = monitorDispositivos;
+    /// <summary>The view hands over the monitor of the devices working per application; the map does not use it.</summary>
+    public void SetMonitorDispositivos(MonitorDispositivos monitorDispositivos)
+    {
+    }
 
     /// <summary>Follows the controller while the screen is shown; <see cref="Dispose"/> stops.</summary>
     public void Iniciar()

@@ -12,10 +12,12 @@ public class ModeloApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia : Mod
     public ModeloApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia(ModeloAplicacaoControladorPulverizacaoPonteH controlador)
     {
         ModeloAplicacaoControladorPulverizacaoPonteH = controlador;
-        controlador.EditarParametros();
     }
 
     public ModeloAplicacaoControladorPulverizacaoPonteH ModeloAplicacaoControladorPulverizacaoPonteH { get; }
+
+    /// <summary>Each time the screen is shown: a fresh edit copy of the stored parameters, so what was left unsaved is dropped.</summary>
+    public override void Abrir(object? parametro) => ModeloAplicacaoControladorPulverizacaoPonteH.EditarParametros();
 
     public void Salvar() => ModeloAplicacaoControladorPulverizacaoPonteH.SalvarParametrosEditaveis();
 }

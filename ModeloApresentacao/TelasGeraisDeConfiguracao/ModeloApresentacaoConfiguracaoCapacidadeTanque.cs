@@ -19,10 +19,10 @@ public class ModeloApresentacaoConfiguracaoCapacidadeTanque : ModeloApresentacao
     public ModeloApresentacaoConfiguracaoCapacidadeTanque(Dispositivo dispositivo)
     {
         this.dispositivo = dispositivo;
-        SalvarCommand = new SynchronizedCommand(Salvar);
+        SalvarCommand = new SynchronizedCommand(Salvar, () => (CapacidadeDoTanque, LitrosNivelAlarme) != (CapacidadeDoTanqueAtual, LitrosNivelAlarmeAtual));
     }
 
-    /// <summary>The values stored in the controller, which the Save rule compares with.</summary>
+    /// <summary>The values stored in the controller, which the Save rule compares with: Salvar can run only while a value differs from them.</summary>
     public float CapacidadeDoTanqueAtual { get; private set; }
 
     public float LitrosNivelAlarmeAtual { get; private set; }
@@ -30,13 +30,19 @@ public class ModeloApresentacaoConfiguracaoCapacidadeTanque : ModeloApresentacao
     public float? CapacidadeDoTanque
     {
         get => capacidadeDoTanque;
-        set => Set(ref capacidadeDoTanque, value);
+        set
+        {
+            if (Set(ref capacidadeDoTanque, value)) SalvarCommand.RaiseCanExecuteChanged();
+        }
     }
 
     public float? LitrosNivelAlarme
     {
         get => litrosNivelAlarme;
-        set => Set(ref litrosNivelAlarme, value);
+        set
+        {
+            if (Set(ref litrosNivelAlarme, value)) SalvarCommand.RaiseCanExecuteChanged();
+        }
     }
 
     /// <summary>The view's "saved" popup, handed over by the view when Salvar is tapped, after the command runs: so it is run once the tap is over.</summary>

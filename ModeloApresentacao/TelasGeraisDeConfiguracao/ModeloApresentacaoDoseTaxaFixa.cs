@@ -20,16 +20,19 @@ public class ModeloApresentacaoDoseTaxaFixa : ModeloApresentacaoBase
     public ModeloApresentacaoDoseTaxaFixa(Dispositivo dispositivo)
     {
         this.dispositivo = dispositivo;
-        SalvarCommand = new SynchronizedCommand(Salvar);
+        SalvarCommand = new SynchronizedCommand(Salvar, () => Dose1 != Dose1Inicio);
     }
 
-    /// <summary>The dose stored in the controller when the screen opened.</summary>
+    /// <summary>The dose stored in the controller, which the Save rule compares with: Salvar can run only while the dose differs from it.</summary>
     public float Dose1Inicio { get; private set; }
 
     public float? Dose1
     {
         get => dose1;
-        set => Set(ref dose1, value);
+        set
+        {
+            if (Set(ref dose1, value)) SalvarCommand.RaiseCanExecuteChanged();
+        }
     }
 
     /// <summary>The view's "saved" popup, handed over by the view when Salvar is tapped, after the command runs: so it is run once the tap is over.</summary>
@@ -54,6 +57,7 @@ public class ModeloApresentacaoDoseTaxaFixa : ModeloApresentacaoBase
     {
         foreach (var controlador in controladores) controlador.Parametros.Dose1 = Dose1;
         doseSalva = Dose1;
+        Dose1Inicio = Dose1 ?? 0;
         NaInterface(() => ShowPopupSalvar?.Execute(null));
     }
 }

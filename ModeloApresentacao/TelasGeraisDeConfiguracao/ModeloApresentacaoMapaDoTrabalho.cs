@@ -12,8 +12,8 @@ using Color = System.Drawing.Color;
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Aplicativo.Sprayer.TelasGeraisDeConfiguracao;
 
 /// <summary>
-/// A work's map: its recorded points coloured by their dose error against the legend limits, its real dose,
-/// speed and dose error; the limits are edited and applied with Alterar legenda; zoom and centre.
+/// A work's map: its recorded points coloured by their distance error between lines against the legend limits, its
+/// real dose, speed and dose error; the limits are edited and applied with Alterar legenda; zoom and centre.
 /// </summary>
 public class ModeloApresentacaoMapaDoTrabalho : ModeloApresentacaoBase
 {
@@ -48,7 +48,7 @@ public class ModeloApresentacaoMapaDoTrabalho : ModeloApresentacaoBase
         }
     }
 
-    /// <summary>Dose error (%) up to which a point is drawn green.</summary>
+    /// <summary>Distance error between lines (cm) up to which a point is drawn green.</summary>
     public float LimiteInferior
     {
         get => limiteInferior;
@@ -58,7 +58,7 @@ public class ModeloApresentacaoMapaDoTrabalho : ModeloApresentacaoBase
         }
     }
 
-    /// <summary>Dose error (%) up to which a point is drawn yellow; above it, red.</summary>
+    /// <summary>Distance error between lines (cm) up to which a point is drawn yellow; above it, red.</summary>
     public float LimiteSuperior
     {
         get => limiteSuperior;
@@ -87,10 +87,10 @@ public class ModeloApresentacaoMapaDoTrabalho : ModeloApresentacaoBase
         Desenhar();
     }
 
-    /// <summary>The colour of a point's dose error under the applied legend, as the legend shows it.</summary>
-    public CorDoMapa Cor(float erroDose)
+    /// <summary>The colour of a point's distance error between lines (cm) under the applied legend, as the legend shows it.</summary>
+    public CorDoMapa Cor(float erroEntreLinhas)
     {
-        var erro = System.Math.Abs(erroDose);
+        var erro = System.Math.Abs(erroEntreLinhas);
         return erro <= legenda.Inferior ? Colors.Green : erro <= legenda.Superior ? Colors.Yellow : Colors.Red;
     }
 
@@ -110,6 +110,6 @@ public class ModeloApresentacaoMapaDoTrabalho : ModeloApresentacaoBase
     private void Desenhar()
     {
         if (Mapa is null || trabalhoRegistrado is null) return;
-        Mapa.Desenhar(trabalhoRegistrado.Pontos.Select(p => new PontoDoMapa(p.Latitude, p.Longitude, Cor(p.ErroDose))).ToList());
+        Mapa.Desenhar(trabalhoRegistrado.Pontos.Select(p => new PontoDoMapa(p.Latitude, p.Longitude, Cor(p.ErroEntreLinhas))).ToList());
     }
 }

@@ -105,9 +105,6 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
 
         FuncaoMenuPrincipal();
 
-        // Usar isso apenas para maquinas apenas com Pulverizador não usar para as com Granulador ou Distribuidor
-        apresentacaoConfigurarTanquePonteHVeiculoGuia.Abrir(new[] { new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 2) });
-
         // Each sub screen's Voltar returns to this menu; the tank configuration returns to the tank.
         apresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
         apresentacaoDoseTaxaFixaPonteHVeiculoGuia.ShowTelaConfiguracaoAction = FuncaoShowScreenConfiguracaoAction;
@@ -171,6 +168,7 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
             case OpcoesMenuTelas.TelaValvulaReguladora:
                 ExpanderConfiguracoes.IsVisible = true;
                 ExpanderConfiguracoes.IsPaneOpen = false;
+                apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia.Abrir(null);
                 ContentConfiguracao.Content = apresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia;
                 break;
 
@@ -205,6 +203,7 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
             case OpcoesMenuTelas.TelaBicosVeiculo:
                 ExpanderConfiguracoes.IsVisible = true;
                 ExpanderConfiguracoes.IsPaneOpen = false;
+                apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia.Abrir(null);
                 ContentConfiguracao.Content = apresentacaoVeiculoConfiguracaoBicosPonteHVeiculoGuia;
                 break;
 
@@ -283,6 +282,8 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
             case OpcoesMenuTelas.TelaConfigurarOTanque:
                 ExpanderConfiguracoes.IsVisible = false;
                 ExpanderConfiguracoes.IsPaneOpen = false;
+                // Usar isso apenas para maquinas apenas com Pulverizador não usar para as com Granulador ou Distribuidor
+                apresentacaoConfigurarTanquePonteHVeiculoGuia.Abrir(new[] { new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 2) });
                 ContentConfiguracao.Content = apresentacaoConfigurarTanquePonteHVeiculoGuia;
                 break;
 

@@ -82,6 +82,7 @@ public partial class ApresentacaoSeletorSprayerPonteHVeiculoGuia :
         apresentacaoConfiguracaoSprayerPonteHVeiculoGuia.ShowScreenAction += FuncaoScreenAction;
         apresentacaoNavegacaoSprayer2DPonteHVeiculoGuia.ShowScreenAction += FuncaoScreenAction;
         apresentacaoConfiguracaoTanquePonteHVeiculoGuia.ShowScreenAction += FuncaoScreenAction;
+        apresentacaoNavegacaoSprayer2DPonteHVeiculoGuia.ModeloApresentacao.Titulo = ModeloApresentacao.Sessao.Nome;
 
         FuncaoScreenAction(TiposTelas.ApresentacaoNavegacao);
     }

@@ -53,8 +53,12 @@ public abstract class ModeloAplicacaoControladorPulverizacao
     /// <summary>The copy of the parameters that the editing screens change; <see cref="SalvarParametrosEditaveis"/> stores it.</summary>
     public ParametrosPulverizacao ParametrosEditavel { get; }
 
-    /// <summary>Starts an edit: the editable copy takes the stored nozzle and valve parameters.</summary>
-    public void EditarParametros() => CopiarEditaveis(Parametros, ParametrosEditavel);
+    /// <summary>Starts an edit: the editable copy takes the stored nozzle and valve parameters, and tells its readers.</summary>
+    public void EditarParametros()
+    {
+        CopiarEditaveis(Parametros, ParametrosEditavel);
+        ParametrosEditavel.Recarregado();
+    }
 
     /// <summary>Stores the edited nozzle and valve parameters.</summary>
     public void SalvarParametrosEditaveis() => CopiarEditaveis(ParametrosEditavel, Parametros);
@@ -97,8 +101,8 @@ public abstract class ModeloAplicacaoControladorPulverizacao
         }
     }
 
-    /// <summary>The dose asked for (L/ha): the fixed rate when set, else Dose1, else 0.</summary>
-    public float DoseTeorica => Parametros.DoseTaxaFixa ?? Parametros.Dose1 ?? 0;
+    /// <summary>The dose asked for (L/ha): Dose1, else 0.</summary>
+    public float DoseTeorica => Parametros.Dose1 ?? 0;
 
     /// <summary>The last reading: applied flow and speed.</summary>
     public SensoresPulverizacao Sensores { get; private set; } = new(0, 0);
@@ -265,7 +269,7 @@ public abstract class ModeloAplicacaoControladorPulverizacao
                 {
                     metrosDesdeUltimoPonto = 0;
                     float dose = velocidade > 0 && larguraAberta > 0 ? vazao * 600 / (velocidade * larguraAberta) : 0;
-                    Trabalho?.Registrar(new PontoTrabalho(gps.Posicao.Latitude, gps.Posicao.Longitude, dose, DoseTeorica, velocidade, agora));
+                    Trabalho?.Registrar(new PontoTrabalho(gps.Posicao.Latitude, gps.Posicao.Longitude, dose, DoseTeorica, gps.ErroEntreLinhas));
                 }
             }
 
@@ -296,11 +300,7 @@ public abstract class ModeloAplicacaoControladorPulverizacao
 
     private ApontamentoAlarme Registrar(IdentidadeAlarme identidade, DateTime momento)
     {
-        var alarme = new ApontamentoAlarme(
-            new IdentidadeApontamentoAlarme(identidade),
-            identidade.Nome,
-            FabricaIdentidadeAlarmePulverizacao.Prioridade(identidade),
-            momento);
+        var alarme = new ApontamentoAlarme(new IdentidadeApontamentoAlarme(identidade), momento);
         Trabalho?.Registrar(alarme);
         return alarme;
     }

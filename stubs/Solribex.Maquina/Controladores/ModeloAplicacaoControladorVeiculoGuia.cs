@@ -8,11 +8,18 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 /// <summary>
 /// A vehicle driving back and forth over a field: straight passes of <see cref="ParametrosVeiculoGuia.ComprimentoPassada"/>
 /// metres along <see cref="ParametrosVeiculoGuia.RumoInicial"/>, joined by half-circle turns that shift it one pass width
-/// to the right. Coupled to a spraying controller, it is moved by that controller's timer and takes its speed from it.
+/// to the right. On a pass it weaves up to <see cref="DesvioMaximo"/> either side of the pass line, once every
+/// <see cref="CicloDesvio"/> metres. Coupled to a spraying controller, it is moved by that controller's timer and takes its speed from it.
 /// </summary>
 public class ModeloAplicacaoControladorVeiculoGuia
 {
     private const double MetrosPorGrauLatitude = 111_320;
+
+    /// <summary>How far the vehicle weaves off its pass line (m).</summary>
+    public const double DesvioMaximo = 0.15;
+
+    /// <summary>Metres run along a pass for one weave.</summary>
+    public const double CicloDesvio = 40;
 
     private readonly object trava = new();
     private ModeloAplicacaoControladorPulverizacao? dono;
@@ -96,7 +103,7 @@ public class ModeloAplicacaoControladorVeiculoGuia
             percorrido = 0;
             emManobra = false;
             tempoConectado = TimeSpan.Zero;
-            Controlador = new ControladorVeiculoGuia(DateTime.Now, Status(Math.Max(0, Parametros.VelocidadeDeSimulacao)));
+            Controlador = new ControladorVeiculoGuia(Status(Math.Max(0, Parametros.VelocidadeDeSimulacao)));
             ComandoAtualGuia = Parametros.VelocidadeDeSimulacao > 0 ? ComandoGuia.Ida : ComandoGuia.Parado;
         }
 
@@ -128,6 +135,7 @@ public class ModeloAplicacaoControladorVeiculoGuia
         if (!emManobra)
         {
             y = ida ? percorrido : comprimento - percorrido;
+            x += DesvioMaximo * Math.Sin(2 * Math.PI * percorrido / CicloDesvio);
             rumoRelativo = ida ? 0 : 180;
         }
         else
@@ -143,6 +151,9 @@ public class ModeloAplicacaoControladorVeiculoGuia
         double norte = y * Math.Cos(rumo) - x * Math.Sin(rumo);
         double latitude = Parametros.LatitudeInicial + norte / MetrosPorGrauLatitude;
         double longitude = Parametros.LongitudeInicial + leste / (MetrosPorGrauLatitude * Math.Cos(Parametros.LatitudeInicial * Math.PI / 180));
+
+        // The distance from the line of the current pass, across the passes: the weave on a pass, the turn's own while turning.
+        float erroEntreLinhas = (float)((x - passada * largura) * 100);
 
         // The ground rises gently along the passes (1 m per 100 m).
         double altitude = Parametros.AltitudeInicial + y / 100;
@@ -161,7 +172,8 @@ public class ModeloAplicacaoControladorVeiculoGuia
             velocidade,
             satelites,
             pdop,
-            qualidade);
+            qualidade,
+            erroEntreLinhas);
     }
 }
 
@@ -207,20 +219,17 @@ public class ParametrosVeiculoGuia
 /// <summary>The GPS connection of a guidance vehicle.</summary>
 public class ControladorVeiculoGuia
 {
-    internal ControladorVeiculoGuia(DateTime conectadoEm, StatusVeiculoGuia status)
+    internal ControladorVeiculoGuia(StatusVeiculoGuia status)
     {
-        ConectadoEm = conectadoEm;
         StatusControlador = status;
     }
-
-    public DateTime ConectadoEm { get; }
 
     /// <summary>The last GPS reading; replaced at each step.</summary>
     public StatusVeiculoGuia StatusControlador { get; internal set; }
 }
 
-/// <summary>A GPS reading. Heading in degrees from north, speed in km/h.</summary>
-public sealed record StatusVeiculoGuia(PosicaoGps Posicao, double Heading, float Velocidade, int NumSatelites, float PDop, QualidadeGps Qualidade);
+/// <summary>A GPS reading. Heading in degrees from north, speed in km/h; the distance from the pass line in cm (to the right positive).</summary>
+public sealed record StatusVeiculoGuia(PosicaoGps Posicao, double Heading, float Velocidade, int NumSatelites, float PDop, QualidadeGps Qualidade, float ErroEntreLinhas);
 
 /// <summary>A position: latitude and longitude in decimal degrees, altitude in metres.</summary>
 public sealed record PosicaoGps(double Latitude, double Longitude, double Altitude)

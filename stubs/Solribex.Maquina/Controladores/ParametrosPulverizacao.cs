@@ -1,17 +1,19 @@
 // Stand-in for the maker's spraying controller parameters: what the screens save, kept in memory for the run.
+using System.ComponentModel;
+
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
 
-public class ParametrosPulverizacao
+public class ParametrosPulverizacao : INotifyPropertyChanged
 {
-    /// <summary>Doses (L/ha) of the three-dose screen; Dose1 is used when no fixed rate is set.</summary>
+    /// <summary>Raised with no name when an edit starts on this copy: any value may have changed.</summary>
+    public event PropertyChangedEventHandler? PropertyChanged;
+
+    /// <summary>Doses (L/ha) of the three-dose screen; Dose1 is the dose applied.</summary>
     public float? Dose1 { get; set; } = 100;
 
     public float? Dose2 { get; set; }
 
     public float? Dose3 { get; set; }
-
-    /// <summary>Fixed-rate dose (L/ha); when set, it is the dose applied.</summary>
-    public float? DoseTaxaFixa { get; set; }
 
     /// <summary>Tank capacity (L).</summary>
     public float CapacidadeTanque { get; set; } = 2000;
@@ -53,4 +55,6 @@ public class ParametrosPulverizacao
     public int QuantidadeSecoes { get; set; } = 5;
 
     public ParametrosPulverizacao Copiar() => (ParametrosPulverizacao)MemberwiseClone();
+
+    internal void Recarregado() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
 }

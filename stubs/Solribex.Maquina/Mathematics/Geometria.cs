@@ -14,18 +14,12 @@ namespace Solribex.Mathematics.Model.Geometry.SinglePrecision
 {
     public readonly record struct Point2D(float X, float Y);
 
-    /// <summary>A rectangle given by two opposite corners, kept as given.</summary>
+    /// <summary>A rectangle given by two opposite corners.</summary>
     public readonly struct Rectangle2D
     {
         public Rectangle2D(ref Point2D corner1, ref Point2D corner2)
         {
-            Corner1 = corner1;
-            Corner2 = corner2;
         }
-
-        public Point2D Corner1 { get; }
-
-        public Point2D Corner2 { get; }
     }
 }
 

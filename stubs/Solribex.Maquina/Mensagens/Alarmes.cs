@@ -1,4 +1,4 @@
-// Stand-in for the maker's alarm messages: alarm identities and priorities, the spraying alarms and sensors, and the alarm records (apontamentos) a controller raises.
+// Stand-in for the maker's alarm messages: alarm identities, the spraying alarms and sensors, and the alarm records (apontamentos) a controller raises.
 using System;
 
 namespace Solribex.Maquina.Mensagens.ModuloControlador.Alarmes.Dados
@@ -9,13 +9,6 @@ namespace Solribex.Maquina.Mensagens.ModuloControlador.Alarmes.Dados
         Nenhum = 0,
         CapacidadeTanqueMinimaLitros = 1,
         VazaoMinimaLitrosPorMinuto = 2
-    }
-
-    public enum PrioridadeAlarme
-    {
-        Baixa,
-        Media,
-        Alta
     }
 
     public sealed record IdentidadeAlarme(TipoAlarme Valor)
@@ -35,13 +28,6 @@ namespace Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloPulveriza
 
         /// <summary>The flow needed is under the minimum flow while spraying.</summary>
         public static IdentidadeAlarme VazaoMinimaLitrosPorMinuto { get; } = new(TipoAlarme.VazaoMinimaLitrosPorMinuto);
-
-        public static PrioridadeAlarme Prioridade(IdentidadeAlarme alarme) => alarme.Valor switch
-        {
-            TipoAlarme.CapacidadeTanqueMinimaLitros => PrioridadeAlarme.Media,
-            TipoAlarme.VazaoMinimaLitrosPorMinuto => PrioridadeAlarme.Alta,
-            _ => PrioridadeAlarme.Baixa
-        };
     }
 }
 
@@ -58,7 +44,7 @@ namespace Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarme
     public sealed record IdentidadeApontamentoAlarme(IdentidadeAlarme IdentidadeAlarme);
 
     /// <summary>An alarm raised at a moment, as recorded into the work.</summary>
-    public sealed record ApontamentoAlarme(IdentidadeApontamentoAlarme Identidade, string Nome, PrioridadeAlarme Prioridade, DateTime Momento);
+    public sealed record ApontamentoAlarme(IdentidadeApontamentoAlarme Identidade, DateTime Momento);
 
     /// <summary>An alarm was raised; <see cref="Dados"/> is what the sensors read then.</summary>
     public sealed record ApontamentoAlarmeAlterada<T>(ApontamentoAlarme ApontamentoAlarme, T Dados);

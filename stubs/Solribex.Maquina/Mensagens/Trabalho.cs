@@ -7,8 +7,8 @@ namespace Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 
 public sealed record IdentidadeTrabalho(Guid Id);
 
-/// <summary>A recorded position: decimal degrees, the dose applied there and the dose asked for (L/ha), speed (km/h) and the moment.</summary>
-public sealed record PontoTrabalho(double Latitude, double Longitude, float Dose, float DoseTeorica, float Velocidade, DateTime Momento)
+/// <summary>A recorded position: decimal degrees, the dose applied there and the dose asked for (L/ha), and the vehicle's distance error between lines (cm).</summary>
+public sealed record PontoTrabalho(double Latitude, double Longitude, float Dose, float DoseTeorica, float ErroEntreLinhas)
 {
     /// <summary>How far the applied dose is from the dose asked for (%).</summary>
     public float ErroDose => DoseTeorica > 0 ? (Dose - DoseTeorica) / DoseTeorica * 100 : 0;
