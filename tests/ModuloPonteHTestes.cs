@@ -89,7 +89,10 @@ public class ModuloPonteHTestes
     [AvaloniaFact]
     public void J24_ListaDeAlarmesPaginasOrdemEFiltro()
     {
-        var (janela, _, controlador) = Mostrar<ApresentacaoListaDeAlarmes>("Alarmes");
+        // The alarms are raised before the module opens, so their notifications do not cover the list.
+        var janela = Inicio.Abrir();
+        var controlador = Inicio.Resolver<ModeloAplicacaoControladorPulverizacaoPonteH>();
+        controlador.Conectar(false);
         controlador.Parametros.VelocidadeDeSimulacao = 1;
         controlador.Parametros.NivelTanque = controlador.Parametros.LitrosNivelAlarme + 1;
         for (int i = 0; i < 7; i++)
@@ -101,7 +104,7 @@ public class ModuloPonteHTestes
         }
 
         Assert.Equal(8, Inicio.Resolver<TarefaDiaria>().TrabalhoAtual.Alarmes.Count);
-        Inicio.Processar(janela);
+        foreach (var botao in new[] { "Navegar", "Ponte H - Veículo guia", "Configurar", "Alarmes" }) Inicio.Clicar(janela, botao);
         var modelo = ((ApresentacaoListaDeAlarmes)ModuloPrincipalTestes.Mostrada(janela, "ContentConfiguracao")!).ModeloApresentacao;
         string Pagina() => string.Join(" ", Inicio.Textos(janela).SkipWhile(t => t != "Pagina").Take(4));
         string[] Prioridades() => modelo.PaginacaoAlarmes.Cast<AlarmData>().Select(a => a.Prioridade!).ToArray();
@@ -120,12 +123,7 @@ public class ModuloPonteHTestes
         Assert.Equal("Pagina 1 de 2", Pagina());
 
         // Sorting by the priority column puts the high-priority (flow) alarms first, the tank alarm last.
-        // The alarms' notifications cover the header's right part: the click lands on its left.
-        var cabecalho = janela.GetVisualDescendants().OfType<DataGridColumnHeader>().First(h => Equals(h.Content, "Prioridades"));
-        var ponto = cabecalho.TranslatePoint(new Point(20, cabecalho.Bounds.Height / 2), janela)!.Value;
-        janela.MouseDown(ponto, MouseButton.Left);
-        janela.MouseUp(ponto, MouseButton.Left);
-        Inicio.Processar(janela);
+        ClicarEm(janela, janela.GetVisualDescendants().OfType<DataGridColumnHeader>().First(h => Equals(h.Content, "Prioridades")));
         Assert.Equal("Prioridade", modelo.SortColumnName);
         modelo.ComandoLastPage.Execute(null);
         Assert.Equal(PrioridadesAlarmes.MediaPrioridade, Prioridades().Last());
