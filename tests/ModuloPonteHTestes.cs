@@ -172,7 +172,7 @@ public class ModuloPonteHTestes
     [AvaloniaFact]
     public void J26_InformacaoDoSistemaEVoltarAoMenu()
     {
-        var (janela, tela, _) = Mostrar<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>("Configuracao", "Sistema", "Informacao");
+        var (janela, _, _) = Mostrar<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>("Configuracao", "Sistema", "Informacao");
         var textos = Inicio.Textos(janela);
         Assert.Contains(Inicio.Resolver<TarefaDiaria>().NumeroDeSerie, textos);
         Assert.Contains(System.Reflection.Assembly.GetEntryAssembly()!.GetName().Version!.ToString(3), textos);
