@@ -85,7 +85,7 @@ public partial class ApresentacaoDoseTaxaFixaPonteHVeiculoGuia : global::Solribe
         base.OnAttachedToVisualTree(e);
         // Returns before the handlers are attached and before the doses are loaded, so the fields
         // keep whatever the last detach left, which is empty.
-        if (ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.Parametros == null)
+        if (ModeloApresentacao.ModeloAplicacaoControladorPulverizacaoPonteH.Parametros == null)
         {
             return;
         }  
@@ -152,7 +152,7 @@ public partial class ApresentacaoDoseTaxaFixaPonteHVeiculoGuia : global::Solribe
         if (e.Property == VTextBoxWithLabel.VTextProperty)
         {
             // Habilita o botão quando há texto em todas as TextBox
-            SaveButton.IsEnabled = !string.IsNullOrWhiteSpace(textBox1.VText) &&
+            isSaveActive = SaveButton.IsEnabled = !string.IsNullOrWhiteSpace(textBox1.VText) &&
                                    !string.IsNullOrWhiteSpace(textBox2.VText) &&
                                    !string.IsNullOrWhiteSpace(textBox3.VText);
         }

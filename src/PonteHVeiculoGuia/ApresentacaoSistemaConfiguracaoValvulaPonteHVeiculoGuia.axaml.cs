@@ -112,7 +112,7 @@ public partial class ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia : U
             // space-only field disables it. Box numbers follow the markup, not the screen order: 1
             // to 3 are minimum current, maximum current and shutdown error level, 4 is speed, 5 is
             // pulses per litre and 6 is product name.
-            SaveButton!.IsEnabled =
+            _isSaveActive = SaveButton!.IsEnabled =
                 !string.IsNullOrWhiteSpace(textBox1.VText) &&
                 !string.IsNullOrWhiteSpace(textBox2.VText) &&
                 !string.IsNullOrWhiteSpace(textBox3.VText) &&

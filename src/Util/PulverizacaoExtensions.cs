@@ -65,7 +65,7 @@ public static class PulverizacaoExtensions
         UtmZoneRelative utmZone = new UtmZoneRelative(ref fitstPoint);
         GeoEdgeUtm2D edgeUtm = UtmConversions.ToUtm(ref edge, utmZone);
         Line2D line = edgeUtm.SegmentOf();
-        Solribex.Mathematics.Model.Geometry.DoublePrecision.Point2D position = line.GetPoint((edgeUtm.StartDistance + edgeUtm.EndDistance / 2).Value);
+        Solribex.Mathematics.Model.Geometry.DoublePrecision.Point2D position = line.GetPoint(((edgeUtm.StartDistance + edgeUtm.EndDistance) / 2).Value);
         PositionUtm2D positionUtm = PositionUtm2D.FromMetrePoint(ref position);
 
         return UtmConversions.ToGcs(ref positionUtm, utmZone);

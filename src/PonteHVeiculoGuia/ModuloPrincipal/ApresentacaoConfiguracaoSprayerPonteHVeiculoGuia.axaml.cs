@@ -524,6 +524,7 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
         ClearBotoesMenuDireito();
         ListaBotoesMenuSub[menuEsquerdoIndexDictionary["NavegacaoMenu"]].IsVisible = true;
         ListaBotoesMenuSub[menuEsquerdoIndexDictionary["ConfiguracaoMenu"]].IsVisible = true;
+        ListaBotoesMenuSub[menuEsquerdoIndexDictionary["OperacaoMenu"]].IsVisible = true;
         ListaBotoesMenuSub[menuEsquerdoIndexDictionary["TanqueMenu"]].IsVisible = true;
         ListaBotoesMenuSub[menuEsquerdoIndexDictionary["DadosMenu"]].IsVisible = true;
         ListaBotoesMenuSub[menuEsquerdoIndexDictionary["AlarmesMenu"]].IsVisible = true;
