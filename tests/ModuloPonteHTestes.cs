@@ -40,6 +40,14 @@ public class ModuloPonteHTestes
         Inicio.Processar(janela);
     }
 
+    /// <summary>The sub screen's Voltar, the menu's Voltar, then Configuracao again.</summary>
+    private static void VoltarAConfiguracao(Window janela)
+    {
+        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
+        Inicio.Clicar(janela, "Voltar");
+        Inicio.Clicar(janela, "Configuracao");
+    }
+
     [AvaloniaFact]
     public void J21_StatusSegueAConexaoDoGpsEDoControlador()
     {
@@ -196,9 +204,7 @@ public class ModuloPonteHTestes
 
         controlador.Avancar(TimeSpan.FromSeconds(1));
         Inicio.Clicar(janela, "Fechar");
-        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
-        Inicio.Clicar(janela, "Voltar");
-        Inicio.Clicar(janela, "Configuracao");
+        VoltarAConfiguracao(janela);
         Inicio.Clicar(janela, "GPS");
         Inicio.Clicar(janela, "Informação");
         Assert.Equal("12", Inicio.Apos(janela, "Velocidade (Km/h)"));
@@ -210,9 +216,7 @@ public class ModuloPonteHTestes
         // Speed typed on the valve screen and left with Voltar; then a nozzle flow changed with Alterar.
         var (janela, _, controlador) = Mostrar<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>("Configuracao", "Sistema", "Válvula Reg.");
         Digitar(janela, "textBox4", "12");
-        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
-        Inicio.Clicar(janela, "Voltar");
-        Inicio.Clicar(janela, "Configuracao");
+        VoltarAConfiguracao(janela);
         Inicio.Clicar(janela, "Veículo");
         Inicio.Clicar(janela, "Bicos");
         Inicio.Clicar(janela, "Fechar");
@@ -221,9 +225,7 @@ public class ModuloPonteHTestes
         Inicio.Clicar(janela, "Sim");
         Assert.Equal((2.5f, 18f), (controlador.Parametros.VazaoDoBico3BAR, controlador.Parametros.VelocidadeDeSimulacao));
 
-        ClicarEm(janela, Inicio.Controle<Button>(janela, "VoltarButton"));
-        Inicio.Clicar(janela, "Voltar");
-        Inicio.Clicar(janela, "Configuracao");
+        VoltarAConfiguracao(janela);
         Inicio.Clicar(janela, "Sistema");
         Inicio.Clicar(janela, "Válvula Reg.");
         Assert.Equal("18", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox4").VText);
