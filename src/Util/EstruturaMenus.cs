@@ -16,13 +16,13 @@ public class EstruturaMenus : INotifyPropertyChanged
     private bool isVisible;
     private IEnumerable<byte> icone;
 
-    public EstruturaMenus(string nomeBotao, string tituloBotao, IEnumerable<byte> icone, Action commandoBotao, bool isVisible = false)
+    public EstruturaMenus(string nomeBotao, string tituloBotao, IEnumerable<byte> icone, Action comandoBotao, bool isVisible = false)
     {
         this.NomeBotao = nomeBotao;
         this.TituloBotao = tituloBotao;
         this.Icone = icone;
         this.IsVisible = isVisible;
-        this.Command = new SynchronizedCommand(commandoBotao);
+        this.Command = new SynchronizedCommand(comandoBotao);
     }
 
     public event PropertyChangedEventHandler? PropertyChanged;

@@ -18,19 +18,19 @@ public static class PulverizacaoExtensions
     /// </summary>
     public static Rectangle2D CreateRectangleFromCenterPoint(Point2D centerPoint, float width, float height)
     {
-        Point2D topRigth = new Point2D(centerPoint.X - (width / 2), centerPoint.Y - (height / 2));
-        Point2D bottomLeft = new Point2D(centerPoint.X + (width / 2), centerPoint.Y + (height / 2));
+        Point2D bottomLeft = new Point2D(centerPoint.X - (width / 2), centerPoint.Y - (height / 2));
+        Point2D topRight = new Point2D(centerPoint.X + (width / 2), centerPoint.Y + (height / 2));
 
-        return new Rectangle2D(ref topRigth, ref bottomLeft);
+        return new Rectangle2D(ref bottomLeft, ref topRight);
     }
 
     public static Rectangle2D CreateRectangleFromCenterPoint(PositionUtm2D centerPoint, float width, float height)
     {
         // Offsets are applied in double precision, then each coordinate is narrowed to float.
-        Point2D topRigth = new Point2D((float)(centerPoint.Value.X - (width / 2)), (float)(centerPoint.Value.Y - (height / 2)));
-        Point2D bottomLeft = new Point2D((float)(centerPoint.Value.X + (width / 2)), (float)(centerPoint.Value.Y + (height / 2)));
+        Point2D bottomLeft = new Point2D((float)(centerPoint.Value.X - (width / 2)), (float)(centerPoint.Value.Y - (height / 2)));
+        Point2D topRight = new Point2D((float)(centerPoint.Value.X + (width / 2)), (float)(centerPoint.Value.Y + (height / 2)));
 
-        return new Rectangle2D(ref topRigth, ref bottomLeft);
+        return new Rectangle2D(ref bottomLeft, ref topRight);
     }
 
     /// <summary>
@@ -60,9 +60,9 @@ public static class PulverizacaoExtensions
 
     public static Position2D Centroid2(this GeoEdge2D edge)
     {
-        Position2D fitstPoint = edge[0];
+        Position2D firstPoint = edge[0];
         // The UTM zone comes from the first vertex, and the same zone converts the result back.
-        UtmZoneRelative utmZone = new UtmZoneRelative(ref fitstPoint);
+        UtmZoneRelative utmZone = new UtmZoneRelative(ref firstPoint);
         GeoEdgeUtm2D edgeUtm = UtmConversions.ToUtm(ref edge, utmZone);
         Line2D line = edgeUtm.SegmentOf();
         Solribex.Mathematics.Model.Geometry.DoublePrecision.Point2D position = line.GetPoint(((edgeUtm.StartDistance + edgeUtm.EndDistance) / 2).Value);

@@ -14,7 +14,6 @@ using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
 using Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao;
-using ApresentacaoConfigurarTanquePonteHVeiculoGuia = Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.TelasGeraisDeConfiguracao.ApresentacaoConfiguracaoCapacidadeTanque;
 
 
 namespace Solribex.Aplicacao.Pulverizacao.Apresentacao.Sprayer.PonteHVeiculoGuia.ModuloPrincipal;
@@ -27,7 +26,7 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
 
     private readonly ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia apresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia;
     private readonly ApresentacaoConfiguracaoTanquePonteHVeiculoGuia apresentacaoConfiguracaoTanquePonteHVeiculoGuia;
-    private readonly ApresentacaoConfigurarTanquePonteHVeiculoGuia apresentacaoConfigurarTanquePonteHVeiculoGuia;
+    private readonly ApresentacaoConfiguracaoCapacidadeTanque apresentacaoConfigurarTanquePonteHVeiculoGuia;
     private readonly ApresentacaoDoseTaxaFixaPonteHVeiculoGuia apresentacaoDoseTaxaFixaPonteHVeiculoGuia;
     private readonly ApresentacaoGPSInformacaoPonteHVeiculoGuia apresentacaoGPSInformacaoPonteHVeiculoGuia;
     private readonly ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmes;
@@ -42,7 +41,7 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
     public ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia(
         ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia apresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia,
         ApresentacaoConfiguracaoTanquePonteHVeiculoGuia apresentacaoConfiguracaoTanquePonteHVeiculoGuia,
-        ApresentacaoConfigurarTanquePonteHVeiculoGuia apresentacaoConfigurarTanquePonteHVeiculoGuia,
+        ApresentacaoConfiguracaoCapacidadeTanque apresentacaoConfigurarTanquePonteHVeiculoGuia,
         ApresentacaoDoseTaxaFixaPonteHVeiculoGuia apresentacaoDoseTaxaFixaPonteHVeiculoGuia,
         ApresentacaoGPSInformacaoPonteHVeiculoGuia apresentacaoGPSInformacaoPonteHVeiculoGuia,
         ModeloAplicacaoControladorPulverizacaoPonteH modeloAplicacaoControladorPulverizacaoPonteH,
@@ -98,9 +97,9 @@ public partial class ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia : UserCont
         ListaBotoesMenuSub.Add(new EstruturaMenus("MapaBotao", "Mapa", PulvRecurso.imgMapa, FuncaoMapaBotao));
         ListaBotoesMenuSub.Add(new EstruturaMenus("VoltarAoMenuPrincipal", "Voltar", PulvRecurso.imgVoltar, FuncaoVoltarAoMenuPrincipal));
 
-        for (int autoInt = 0; autoInt < ListaBotoesMenuSub.Count; autoInt++)
+        for (int indice = 0; indice < ListaBotoesMenuSub.Count; indice++)
         {
-            menuEsquerdoIndexDictionary.Add(ListaBotoesMenuSub[autoInt].NomeBotao, autoInt);
+            menuEsquerdoIndexDictionary.Add(ListaBotoesMenuSub[indice].NomeBotao, indice);
         }
 
         FuncaoMenuPrincipal();

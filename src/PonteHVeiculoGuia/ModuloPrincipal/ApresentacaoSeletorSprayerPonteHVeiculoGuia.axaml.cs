@@ -30,7 +30,7 @@ public partial class ApresentacaoSeletorSprayerPonteHVeiculoGuia :
     private readonly ApresentacaoConfiguracaoTanquePonteHVeiculoGuia apresentacaoConfiguracaoTanquePonteHVeiculoGuia;
     private readonly TimeSpan popupExpiration = TimeSpan.FromSeconds(3);
     private VWindowNotificationManager? manager;
-    private NotificationCard? popupPerdidaSinhalGps;
+    private NotificationCard? popupPerdidaSinalGps;
 
     public ApresentacaoSeletorSprayerPonteHVeiculoGuia(
         ApresentacaoConfiguracaoSprayerPonteHVeiculoGuia apresentacaoConfiguracaoSprayerPonteHVeiculoGuia,
@@ -158,7 +158,7 @@ public partial class ApresentacaoSeletorSprayerPonteHVeiculoGuia :
             else if (alarmePulverizacao.ApontamentoAlarme.Identidade.IdentidadeAlarme ==
                      FabricaIdentidadeAlarmePulverizacao.VazaoMinimaLitrosPorMinuto)
             {
-                 popupPerdidaSinhalGps = manager?.Show(new Notification("Alarme!", "Perda de Sinal GPS.", NotificationType.Error,
+                 popupPerdidaSinalGps = manager?.Show(new Notification("Alarme!", "Perda de Sinal GPS.", NotificationType.Error,
                       TimeSpan.Zero));
                  IconsBarraStatus[0].Foreground = Brush.Parse("#FF575D");
             }
