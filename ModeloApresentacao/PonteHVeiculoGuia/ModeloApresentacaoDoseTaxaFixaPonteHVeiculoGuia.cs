@@ -1,22 +1,18 @@
 using Solribex.Apresentacao.Avalonia.Preview;
 using System.Globalization;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Pulverizacao;
-using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 
 namespace Solribex.Aplicacao.Pulverizacao.ModeloApresentacao.Sprayer.PonteHVeiculoGuia;
 
 /// <summary>The three doses (L/ha) of the PonteH controller, stored by Salvar.</summary>
 public class ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia : ModeloApresentacaoBase
 {
-    public ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia(ModeloAplicacaoControladorPulverizacaoPonteH pulverizacao, ModeloAplicacaoControladorVeiculoGuia veiculo)
+    public ModeloApresentacaoDoseTaxaFixaPonteHVeiculoGuia(ModeloAplicacaoControladorPulverizacaoPonteH pulverizacao)
     {
         ModeloAplicacaoControladorPulverizacaoPonteH = pulverizacao;
-        ModeloAplicacaoControladorVeiculoGuia = veiculo;
     }
 
     public ModeloAplicacaoControladorPulverizacaoPonteH ModeloAplicacaoControladorPulverizacaoPonteH { get; }
-
-    public ModeloAplicacaoControladorVeiculoGuia ModeloAplicacaoControladorVeiculoGuia { get; }
 
     /// <summary>Stores the doses typed ('.' or ',' as decimal separator); a text that is no number leaves its dose as it was.</summary>
     public void Salvar(string dose1, string dose2, string dose3)

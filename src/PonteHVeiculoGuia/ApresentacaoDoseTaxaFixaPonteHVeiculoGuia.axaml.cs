@@ -107,8 +107,6 @@ public partial class ApresentacaoDoseTaxaFixaPonteHVeiculoGuia : global::Solribe
         Dose1Valor = ModeloApresentacao.ModeloAplicacaoControladorPulverizacaoPonteH.Parametros.Dose1 != null ? ModeloApresentacao.ModeloAplicacaoControladorPulverizacaoPonteH.Parametros.Dose1.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) : "0";
         Dose2Valor = ModeloApresentacao.ModeloAplicacaoControladorPulverizacaoPonteH.Parametros.Dose2 != null ? ModeloApresentacao.ModeloAplicacaoControladorPulverizacaoPonteH.Parametros.Dose2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) : "0";
         Dose3Valor = ModeloApresentacao.ModeloAplicacaoControladorPulverizacaoPonteH.Parametros.Dose3 != null ? ModeloApresentacao.ModeloAplicacaoControladorPulverizacaoPonteH.Parametros.Dose3.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) : "0";
-
-        var comandoAtualGuia = ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.ComandoAtualGuia;
     }
 
     protected override void OnDetachedFromVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)

@@ -87,7 +87,7 @@ public partial class ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia : U
     {
         ModeloApresentacao.Salvar();
         SalvarPopUp.OpenDialogCommand.Execute(null);
-        if (_isSaveActive == true && SaveButton is not null)
+        if (_isSaveActive && SaveButton is not null)
         {
             SaveButton.IsEnabled = false;
             _isSaveActive = false;

@@ -19,8 +19,7 @@ public partial class ApresentacaoSeletorSprayerPonteHVeiculoGuia3D : UserControl
     {
         base.OnLoaded(e);
 
-        var topLevel = TopLevel.GetTopLevel(this);
-        var insetsManager = topLevel?.InsetsManager;
+        var insetsManager = TopLevel.GetTopLevel(this)?.InsetsManager;
 
         if (insetsManager != null)
         {

@@ -29,7 +29,7 @@ public partial class ApresentacaoDoseTaxaFixa : UserControl<ModeloApresentacaoDo
             }
             else
             {
-                SaveButton.IsEnabled = textBox1.ValorNumerico > 0 && textBox1.ValorNumerico != ModeloApresentacao.Dose1Inicio ? true : false;
+                SaveButton.IsEnabled = textBox1.ValorNumerico > 0 && textBox1.ValorNumerico != ModeloApresentacao.Dose1Inicio;
             }
 
         }

@@ -38,7 +38,7 @@ public partial class ApresentacaoListaDeAlarmes
         escopo?.Register("TextoPrioridade", textoPrioridade);
         textoPrioridade.Bind(TextBlock.ForegroundProperty, new Binding("Prioridade")
         {
-            Converter = (IValueConverter)ConvertersPulverizacao.PrioridadeToForegroundConverter
+            Converter = ConvertersPulverizacao.PrioridadeToForegroundConverter
         });
         textoPrioridade.Bind(TextBlock.TextProperty, new Binding("Prioridade"));
 
@@ -52,7 +52,7 @@ public partial class ApresentacaoListaDeAlarmes
         };
         fundoPrioridade.Bind(Border.BackgroundProperty, new Binding("Prioridade")
         {
-            Converter = (IValueConverter)ConvertersPulverizacao.PrioridadeToBackgroundConverter
+            Converter = ConvertersPulverizacao.PrioridadeToBackgroundConverter
         });
 
         return new Border

@@ -88,8 +88,7 @@ public static class ConvertersPulverizacao
                 return null;
             }
 
-            MemoryStream ms = new MemoryStream(byteData);
-            return new Bitmap(ms);
+            return new Bitmap(new MemoryStream(byteData));
         });
 
     public static FuncValueConverter<Kilometre?, float?> KilometerToFloatConverter { get; } = new FuncValueConverter<Kilometre?, float?>(

@@ -35,9 +35,6 @@ public class ModeloAplicacaoControladorVeiculoGuia
     /// <summary>The GPS connection; null until connected.</summary>
     public ControladorVeiculoGuia? Controlador { get; private set; }
 
-    /// <summary>What the guidance tells the driver now.</summary>
-    public ComandoGuia ComandoAtualGuia { get; private set; } = ComandoGuia.Parado;
-
     /// <summary>Raised after each step and each connection change (on the timer's thread for steps).</summary>
     public event Action? Atualizado;
 
@@ -70,9 +67,6 @@ public class ModeloAplicacaoControladorVeiculoGuia
             }
 
             Controlador.StatusControlador = Status(velocidade);
-            ComandoAtualGuia = velocidade <= 0 ? ComandoGuia.Parado
-                : emManobra ? ComandoGuia.Manobra
-                : passada % 2 == 0 ? ComandoGuia.Ida : ComandoGuia.Volta;
         }
 
         Atualizado?.Invoke();
@@ -104,7 +98,6 @@ public class ModeloAplicacaoControladorVeiculoGuia
             emManobra = false;
             tempoConectado = TimeSpan.Zero;
             Controlador = new ControladorVeiculoGuia(Status(Math.Max(0, Parametros.VelocidadeDeSimulacao)));
-            ComandoAtualGuia = Parametros.VelocidadeDeSimulacao > 0 ? ComandoGuia.Ida : ComandoGuia.Parado;
         }
 
         Atualizado?.Invoke();
@@ -115,7 +108,6 @@ public class ModeloAplicacaoControladorVeiculoGuia
         lock (trava)
         {
             Controlador = null;
-            ComandoAtualGuia = ComandoGuia.Parado;
         }
 
         Atualizado?.Invoke();
@@ -258,13 +250,4 @@ public enum QualidadeGps
     Dgps = 2,
     RtkFixo = 4,
     RtkFlutuante = 5
-}
-
-/// <summary>The guidance command: which way along the pass, or turning at its end.</summary>
-public enum ComandoGuia
-{
-    Parado,
-    Ida,
-    Volta,
-    Manobra
 }
