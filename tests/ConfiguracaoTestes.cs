@@ -40,7 +40,7 @@ public class ConfiguracaoTestes
     private static bool PodeSalvar(Window janela) => Inicio.Controle<Button>(janela, "SaveButton").IsEffectivelyEnabled;
 
     [AvaloniaFact]
-    public void J8_CapacidadeDoTanqueSalvaNoControladorEAbreOPopup()
+    public void CapacidadeDoTanqueSalvaNoControladorEAbreOPopup()
     {
         var janela = AbrirTanque();
         var controladores = Inicio.Resolver<Dispositivo>().Sessoes.Select(s => s.ControladorPulverizacao).ToList();
@@ -59,7 +59,7 @@ public class ConfiguracaoTestes
     }
 
     [AvaloniaFact]
-    public void J9_DoseSalvaNoControladorEEOResultadoDaTela()
+    public void DoseSalvaNoControladorEEOResultadoDaTela()
     {
         var janela = AbrirDose();
         var controlador = Inicio.Resolver<Dispositivo>().Sessoes[0].ControladorPulverizacao;
@@ -120,7 +120,7 @@ public class ConfiguracaoTestes
     }
 
     [AvaloniaFact]
-    public void J14_VazaoDoBicoAlteradaEGuardada()
+    public void VazaoDoBicoAlteradaEGuardada()
     {
         var janela = Inicio.Abrir();
         Inicio.Clicar(janela, "Configurar");

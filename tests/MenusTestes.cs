@@ -11,7 +11,7 @@ namespace Sprayer.Tests;
 public class MenusTestes
 {
     [AvaloniaFact]
-    public void J3_MenuConfiguracao()
+    public void MenuConfiguracao()
     {
         var janela = Inicio.Abrir();
         Inicio.Clicar(janela, "Configurar");
@@ -28,7 +28,7 @@ public class MenusTestes
     }
 
     [AvaloniaFact]
-    public void J4_MenuOperacaoAbreDoses()
+    public void MenuOperacaoAbreDoses()
     {
         var janela = Inicio.Abrir();
         Inicio.Clicar(janela, "Configurar");
@@ -40,7 +40,7 @@ public class MenusTestes
     }
 
     [AvaloniaFact]
-    public void J5_MenuInstalacao()
+    public void MenuInstalacao()
     {
         var janela = Inicio.Abrir();
         Inicio.Clicar(janela, "Configurar");
@@ -55,7 +55,7 @@ public class MenusTestes
     }
 
     [AvaloniaFact]
-    public void J6_MenuGps()
+    public void MenuGps()
     {
         var janela = Inicio.Abrir();
         Inicio.Clicar(janela, "Configurar");
@@ -73,7 +73,7 @@ public class MenusTestes
     }
 
     [AvaloniaFact]
-    public void J7_MenuRelatorioMostraOTrabalho()
+    public void MenuRelatorioMostraOTrabalho()
     {
         var janela = Inicio.Abrir();
 

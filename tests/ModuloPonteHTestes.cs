@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Sprayer.Tests;
 
-/// <summary>The PonteH Guia module's sub screens (J21-J27), each reached by its button in the module's configuration menu.</summary>
+/// <summary>The PonteH Guia module's sub screens, each reached by its button in the module's configuration menu.</summary>
 public class ModuloPonteHTestes
 {
     /// <summary>Opens the module, Configurar, then the menu's buttons given; the controller's timer is stopped, so the test moves the simulation.</summary>
@@ -49,7 +49,7 @@ public class ModuloPonteHTestes
     }
 
     [AvaloniaFact]
-    public void J21_StatusSegueAConexaoDoGpsEDoControlador()
+    public void StatusSegueAConexaoDoGpsEDoControlador()
     {
         var (janela, _, controlador) = Mostrar<ApresentacaoConfiguracaoSistemaStatusPonteHVeiculoGuia>("Configuracao", "Sistema", "Status");
         Assert.Equal(2, Inicio.Textos(janela).Count(t => t == "Conectado"));
@@ -60,7 +60,7 @@ public class ModuloPonteHTestes
     }
 
     [AvaloniaFact]
-    public void J22_TresDosesSalvasNoControlador()
+    public void TresDosesSalvasNoControlador()
     {
         var (janela, _, controlador) = Mostrar<ApresentacaoDoseTaxaFixaPonteHVeiculoGuia>("Configuracao", "Dose");
         Assert.Equal("100", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox1").VText);
@@ -75,7 +75,7 @@ public class ModuloPonteHTestes
     }
 
     [AvaloniaFact]
-    public void J23_InformacaoDoGpsAoVivo()
+    public void InformacaoDoGpsAoVivo()
     {
         var (janela, _, controlador) = Mostrar<ApresentacaoGPSInformacaoPonteHVeiculoGuia>("Configuracao", "GPS", "Informação");
         var gps = controlador.Veiculo.Controlador!.StatusControlador;
@@ -95,7 +95,7 @@ public class ModuloPonteHTestes
     }
 
     [AvaloniaFact]
-    public void J24_ListaDeAlarmesPaginasOrdemEFiltro()
+    public void ListaDeAlarmesPaginasOrdemEFiltro()
     {
         // The alarms are raised before the module opens, so their notifications do not cover the list.
         var janela = Inicio.Abrir();
@@ -156,7 +156,7 @@ public class ModuloPonteHTestes
     }
 
     [AvaloniaFact]
-    public void J25_MapaDoTrabalhoComEstatisticas()
+    public void MapaDoTrabalhoComEstatisticas()
     {
         var (janela, tela, controlador) = Mostrar<ApresentacaoMapaDoTrabalhoPonteHVeiculoGuia>("Dados", "Mapa");
         controlador.AlterarStatus();
@@ -178,7 +178,7 @@ public class ModuloPonteHTestes
     }
 
     [AvaloniaFact]
-    public void J26_InformacaoDoSistemaEVoltarAoMenu()
+    public void InformacaoDoSistemaEVoltarAoMenu()
     {
         var (janela, _, _) = Mostrar<ApresentacaoSistemaInformacaoPonteHVeiculoGuia>("Configuracao", "Sistema", "Informacao");
         var textos = Inicio.Textos(janela);
@@ -190,7 +190,7 @@ public class ModuloPonteHTestes
     }
 
     [AvaloniaFact]
-    public void J27_ValvulaSalvaEAVelocidadeSimuladaMoveOGps()
+    public void ValvulaSalvaEAVelocidadeSimuladaMoveOGps()
     {
         var (janela, _, controlador) = Mostrar<ApresentacaoSistemaConfiguracaoValvulaPonteHVeiculoGuia>("Configuracao", "Sistema", "Válvula Reg.");
         Assert.Equal("20", Inicio.Controle<VTextBoxWithLabel>(janela, "textBox1").VText);

@@ -27,7 +27,7 @@ public class ModuloPrincipalTestes
     internal static object? Mostrada(Window janela, string nome) => Inicio.Controle<ContentControl>(janela, nome).Content;
 
     [AvaloniaFact]
-    public void J19_SeletorAbreANavegacaoEMostraOsAlarmes()
+    public void SeletorAbreANavegacaoEMostraOsAlarmes()
     {
         var (janela, controlador) = AbrirModulo();
 
@@ -47,7 +47,7 @@ public class ModuloPrincipalTestes
     }
 
     [AvaloniaFact]
-    public void J20_MenuDeConfiguracaoMostraAsTelasEVoltaAEscolha()
+    public void MenuDeConfiguracaoMostraAsTelasEVoltaAEscolha()
     {
         var (janela, _) = AbrirModulo();
         Inicio.Clicar(janela, "Configurar");
@@ -78,7 +78,7 @@ public class ModuloPrincipalTestes
     }
 
     [AvaloniaFact]
-    public void J28_TanqueDoModuloAbasteceEConfigura()
+    public void TanqueDoModuloAbasteceEConfigura()
     {
         var (janela, controlador) = AbrirModulo();
         controlador.Parametros.NivelTanque = 1000;

@@ -36,7 +36,7 @@ public class NavegacaoTestes
     }
 
     [AvaloniaFact]
-    public void J15_EscolhaDoControladorListaAsSessoes()
+    public void EscolhaDoControladorListaAsSessoes()
     {
         var janela = Inicio.Abrir();
         Inicio.Clicar(janela, "Navegar");
@@ -52,7 +52,7 @@ public class NavegacaoTestes
     [InlineData("Ponte H - Veículo guia 3D", typeof(ApresentacaoNavegacaoSprayer3DPonteHVeiculoGuia))]
     [InlineData("Transistor - Veículo guia", typeof(ApresentacaoNavegacaoSprayer2DTransistorVeiculoGuia))]
     [InlineData("Transistor - Veículo guia 3D", typeof(ApresentacaoNavegacaoSprayer3DTransistorVeiculoGuia))]
-    public void J16_SeletorConectaEAbreANavegacao(string sessao, Type navegacao)
+    public void SeletorConectaEAbreANavegacao(string sessao, Type navegacao)
     {
         var janela = Inicio.Abrir();
         var controlador = Escolher(janela, sessao);
@@ -67,7 +67,7 @@ public class NavegacaoTestes
     }
 
     [AvaloniaFact]
-    public void J17_NavegacaoMostraAPulverizacaoAoVivo()
+    public void NavegacaoMostraAPulverizacaoAoVivo()
     {
         var janela = Inicio.Abrir();
         var controlador = Escolher(janela, "Transistor - Veículo guia 3D");
@@ -122,7 +122,7 @@ public class NavegacaoTestes
     }
 
     [AvaloniaFact]
-    public void J10_AbastecerOTanquePelaNavegacao()
+    public void AbastecerOTanquePelaNavegacao()
     {
         var janela = Inicio.Abrir();
         var controlador = Escolher(janela, "Transistor - Veículo guia");
@@ -142,7 +142,7 @@ public class NavegacaoTestes
     }
 
     [Fact]
-    public void J10_RegrasDoAbastecimento()
+    public void RegrasDoAbastecimento()
     {
         var dispositivo = new Dispositivo(TarefaDiaria.ArquivoPadrao);
         var controlador = dispositivo.Controlador(IdentidadeTipoControlador.Transistor);
@@ -168,7 +168,7 @@ public class NavegacaoTestes
     }
 
     [AvaloniaFact]
-    public void J18_ConfiguracaoSemGuiaConectaEPulveriza()
+    public void ConfiguracaoSemGuiaConectaEPulveriza()
     {
         var janela = Inicio.Abrir();
         var controlador = Escolher(janela, "Ponte H - Sem guia");

@@ -9,7 +9,7 @@ namespace Sprayer.Tests;
 public class TelaInicialTestes
 {
     [AvaloniaFact]
-    public void J1_InicioMostraTrabalhoOperadorVeiculoENumeroDeSerieDoCadastro()
+    public void InicioMostraTrabalhoOperadorVeiculoENumeroDeSerieDoCadastro()
     {
         var janela = Inicio.Abrir();
         var cadastro = Inicio.Resolver<TarefaDiaria>();
@@ -24,7 +24,7 @@ public class TelaInicialTestes
     }
 
     [AvaloniaFact]
-    public void J2_BotoesDoInicio()
+    public void BotoesDoInicio()
     {
         var janela = Inicio.Abrir();
         Assert.False(Inicio.Botao(janela, "Gerenciar").IsEffectivelyEnabled);

@@ -34,7 +34,7 @@ public class TrabalhoTestes
     }
 
     [AvaloniaFact]
-    public void J11_ListaDeAlarmesMostraOAlarmeDoTrabalho()
+    public void ListaDeAlarmesMostraOAlarmeDoTrabalho()
     {
         var janela = PulverizarEAbrirRelatorio();
 
@@ -50,7 +50,7 @@ public class TrabalhoTestes
     }
 
     [AvaloniaFact]
-    public void J12_MapaDesenhaOsPontosEAplicaALegenda()
+    public void MapaDesenhaOsPontosEAplicaALegenda()
     {
         var janela = PulverizarEAbrirRelatorio();
         var trabalho = Inicio.Resolver<TarefaDiaria>().TrabalhoAtual;
@@ -77,7 +77,7 @@ public class TrabalhoTestes
     }
 
     [AvaloniaFact]
-    public void J13_IndicadoresDoTrabalho()
+    public void IndicadoresDoTrabalho()
     {
         var janela = PulverizarEAbrirRelatorio();
         var trabalho = Inicio.Resolver<TarefaDiaria>().TrabalhoAtual;
